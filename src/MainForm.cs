@@ -74,14 +74,8 @@ namespace ClientProgrammingSoftwave
 
 
         string focusText;
-        int currentRxGroupList;
-        int currentScanList;
 
-        int listView_RxGroupListUsableMemberSelectedIndex;
-        int listView_RxGroupListMemberSelectedIndex;
 
-        int listView_ScanListUsableMemberSelectedIndex;
-        int listView_ScanListMemberSelectedIndex;
 
         private void button_RxGroupListMemberAdd_Click(object sender, EventArgs e)
         {

@@ -10,43 +10,10 @@ namespace ClientProgrammingSoftwave
 {
     public partial class MainForm : Form
     {
-        private IContainer components = null;
-        public static readonly string[] DEVICE_TYPE = new string[11]
-        {
-      "DORRONOR-511 UHF",
-      "DORRONOR-511 VHF",
-      "DORRONOR-666D UHF",
-      "DORRONOR-666D VHF",
-      "DORRONOR-511D UHF",
-      "DORRONOR-511D VHF",
-      "DORRONOR-666S UHF",
-      "DORRONOR-666S VHF",
-      "DORRONOR-666-A DMR",
-      "DORRONOR-666D TD",
-      "DORRONOR-666S TD"
-        };
-        public static readonly string[] FREQ_RANGE = new string[13]
-        {
-      "400-470MHz",
-      "350-390MHz",
-      "320-340MHz",
-      "480-520MHz",
-      "66-88MHz",
-      "100-136MHz",
-      "136-174MHz",
-      "400-425MHz",
-      "450-490MHz",
-      "480-520MHz",
-      "520-580MHz",
-      "470-600MHz",
-      "350-390MHz"
-        };
-        public const int ZONE_SIZE_MAX = 64;
         public const int CHANNEL_SIZE = 16;
         public const int LINKMAN_SIZE = 128;
         public const int SMS_SIZE = 20;
         public const int RX_GROUP_LIST_SIZE = 32;
-        public const int RX_GROUP_LIST_MEMBER_SIZE = 10;
         public const int SCAN_LIST_SIZE = 8;
         public const int SCAN_LIST_MEMBER_SIZE = 16;
         public const int INPUT_MAX_LENGTH_SIZE = 16;
@@ -72,33 +39,8 @@ namespace ClientProgrammingSoftwave
         private ToolStripButton toolStripButton_Read;
         private ToolStripButton toolStripButton_Write;
         private SplitContainer splitContainer1;
-        private TreeView treeView1;
-        private TabControl tabControl1;
         private TabPage tabPage1;
         private TabPage tabPage2;
-        public static int zoneNum = 0;
-        public static int[] channelNum = new int[64];
-        public static int linkmanNum = 0;
-        public static int rxGroupListNum = 0;
-        public static int SMS_Num = 0;
-        public static int scanListNum = 0;
-        public static DataTable dtDeviceInfo = new DataTable();
-        public static DataTable dtBaseConfigInfo = new DataTable();
-        public static List<string> listZoneName = new List<string>();
-        public static List<List<string>> listChannelName = new List<List<string>>();
-        public static List<DataTable> listChannelInfo = new List<DataTable>();
-        public static List<string> listRxGroupListName = new List<string>();
-        public static List<string> listScanListName = new List<string>();
-        public static DataTable dtLinkman = new DataTable();
-        public static DataTable dt_SMS = new DataTable();
-        public static List<List<int>> listRxGroupListMember = new List<List<int>>();
-        public static List<DataTable> listScanListMember = new List<DataTable>();
-        public static string comPort = "";
-        public static string Public_IP_Address = "";
-        public static string Public_LoginID = "";
-        public static string Public_LoginPassword = "";
-        public static bool PublicConfig_ToolStripMenu_Visable = false;
-        public static bool PublicConfig_ToolStripButton_Visable = false;
         public static int ZONE_SIZE = 0;
         public static int PROGRESS_MAX = 1013;
         public static int FREQ_MIN = 0;
@@ -114,8 +56,6 @@ namespace ClientProgrammingSoftwave
         private Label label4;
         private TextBox textBox_DeviceType;
         private Label label2;
-        private GroupBox groupBox1;
-        private GroupBox groupBox2;
         private ComboBox comboBox_SavePowerMode;
         private Label label8;
         private ComboBox comboBox_NoiseLevel;
@@ -162,7 +102,6 @@ namespace ClientProgrammingSoftwave
         private ComboBox comboBox_BacklightTime;
         private ComboBox comboBox_BacklightLevel;
         private ComboBox comboBox_LanguageDisplay;
-        private GroupBox groupBox7;
         private GroupBox groupBox8;
         private GroupBox groupBox9;
         private Label label31;
@@ -217,7 +156,6 @@ namespace ClientProgrammingSoftwave
         private ComboBox comboBox_P2_LongPress;
         private ComboBox comboBox_P1_LongPress;
         private ComboBox comboBox_P1_ShortPress;
-        private GroupBox groupBox12;
         private Button button_RxGroupListMemberDelete;
         private Button button_RxGroupListMemberAdd;
         private Label label51;
@@ -230,7 +168,6 @@ namespace ClientProgrammingSoftwave
         private Button button_RxGroupListFirst;
         private TextBox textBox_RxGroupListName;
         private Label label49;
-        private GroupBox groupBox13;
         private Button button_ScanListMemberDelete;
         private Button button_ScanListMemberAdd;
         private Label label52;
@@ -241,24 +178,17 @@ namespace ClientProgrammingSoftwave
         private Button button_ScanListDown;
         private Button button_ScanListUp;
         private Button button_ScanListFirst;
-        private TextBox textBox_ScanListName;
         private Label label54;
-        private GroupBox groupBox14;
         private Button button_LinkmanDelete;
         private Button button_LinkmanInsert;
         private Button button_LinkmanAdd;
         private DataGridView dataGridView1;
-        private GroupBox groupBox15;
         private Button button_SMS_Delete;
         private Button button_SMS_Insert;
         private Button button_SMS_Add;
         private DataGridView dataGridView2;
         private DataGridViewTextBoxColumn Column4;
         private ToolTip toolTip1;
-        private ListView listView_RxGroupListMember;
-        private ListView listView_RxGroupListUsableMember;
-        private ListView listView_ScanListMember;
-        private ListView listView_ScanListUsableMember;
         private ComboBox comboBox_Tx_DCS;
         private ComboBox comboBox_Tx_CTCSS;
         private Label label56;
@@ -279,21 +209,15 @@ namespace ClientProgrammingSoftwave
         private CheckBox checkBox_OnlyRx;
         private NumericUpDown numericUpDown_VoiceEncrypt;
         private Label label46;
-        private ComboBox comboBox_ScanListSelect;
         private Label label3;
         private TextBox textBox_FreqRange;
         private TextBox textBox_LastProgramDate;
         private Label label5;
         private GroupBox groupBox17;
-        private CheckBox checkBox_ChangePasswordEn;
-        private TextBox textBox_ChangePassword;
-        private TextBox textBox_ProgramPassword;
         private Label label1;
-        private Button button_DisplayPassword;
         private DataGridViewTextBoxColumn Column1;
         private DataGridViewComboBoxColumn Column2;
         private DataGridViewTextBoxColumn Column3;
-        private string focusText;
         private TextBox textBoxControl;
         private ComboBox comboBoxControl;
         private CheckBox checkBox_FreqDisplay;
