@@ -36,11 +36,12 @@ namespace ClientProgrammingSoftwave
 				return;
 			}
 
-			double f = Convert.ToDouble(textBox_RxFreq.Text);
-			double r = Math.Round(f, 4, MidpointRounding.AwayFromZero);
+			// in decimal: in double a typed 400.00055 is 400.000549999... and came out as 400.00050
+			decimal f = (decimal)Convert.ToDouble(textBox_RxFreq.Text);
+			decimal r = Math.Round(f, 4, MidpointRounding.AwayFromZero);
 			if(r > f)
 			{
-				r -= 0.00005;
+				r -= 0.00005m;
 			}
 			textBox_RxFreq.Text = string.Format("{0:F5}", r);
 			listChannelInfo[currentZone].Rows[currentChannel]["RxFreq"] = textBox_RxFreq.Text;
@@ -85,11 +86,12 @@ namespace ClientProgrammingSoftwave
 				return;
 			}
 
-			double f = Convert.ToDouble(textBox_TxFreq.Text);
-			double r = Math.Round(f, 4, MidpointRounding.AwayFromZero);
+			// in decimal: in double a typed 400.00055 is 400.000549999... and came out as 400.00050
+			decimal f = (decimal)Convert.ToDouble(textBox_TxFreq.Text);
+			decimal r = Math.Round(f, 4, MidpointRounding.AwayFromZero);
 			if(r > f)
 			{
-				r -= 0.00005;
+				r -= 0.00005m;
 			}
 			textBox_TxFreq.Text = string.Format("{0:F5}", r);
 			listChannelInfo[currentZone].Rows[currentChannel]["TxFreq"] = textBox_TxFreq.Text;

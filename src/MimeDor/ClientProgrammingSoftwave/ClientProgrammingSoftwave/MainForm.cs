@@ -365,13 +365,14 @@ namespace ClientProgrammingSoftwave
                                 {
                                     return;
                                 }
-                                parentNode.Nodes.RemoveAt(zoneNode.Index);
-                                listZoneName.RemoveAt(zoneNode.Index);
-                                listChannelName.RemoveAt(zoneNode.Index);
+                                int zoneIndex = zoneNode.Index; // a removed node no longer tells its index (Mono gives 0)
+                                parentNode.Nodes.RemoveAt(zoneIndex);
+                                listZoneName.RemoveAt(zoneIndex);
+                                listChannelName.RemoveAt(zoneIndex);
                                 // 删除区域的信息
-                                listChannelInfo.RemoveAt(zoneNode.Index);
+                                listChannelInfo.RemoveAt(zoneIndex);
                                 //删除区域后下面的区域上移
-                                for (int i = zoneNode.Index; i < ZONE_SIZE - 1; i++)
+                                for (int i = zoneIndex; i < ZONE_SIZE - 1; i++)
                                 {
                                     channelNum[i] = channelNum[i + 1];
                                 }
@@ -380,7 +381,7 @@ namespace ClientProgrammingSoftwave
 
                                 #region 插入、删除区域时处理扫描列表
                                 // 扫描列表中区域号比要删除的区域大的都要减1
-                                currentZone = zoneNode.Index;
+                                currentZone = zoneIndex;
                                 if (currentZone == zoneNum)
                                 {
                                     currentZone--;
@@ -397,7 +398,7 @@ namespace ClientProgrammingSoftwave
                                     for (int j = 0; j < listScanListMember[i].Rows.Count; )
                                     {
                                         int nZoneNum = Convert.ToInt32(listScanListMember[i].Rows[j][0]);
-                                        if (nZoneNum == zoneNode.Index)
+                                        if (nZoneNum == zoneIndex)
                                         {
                                             listScanListMember[i].Rows.RemoveAt(j);
                                         }
@@ -413,7 +414,7 @@ namespace ClientProgrammingSoftwave
                                     for (int j = 0; j < listScanListMember[i].Rows.Count; j++)
                                     {
                                         int nZoneNum = Convert.ToInt32(listScanListMember[i].Rows[j][0]);
-                                        if (nZoneNum > zoneNode.Index)
+                                        if (nZoneNum > zoneIndex)
                                         {
                                             listScanListMember[i].Rows[j][0] = nZoneNum - 1;
                                         }
@@ -568,10 +569,11 @@ namespace ClientProgrammingSoftwave
                                         {
                                             return;
                                         }
-                                        zoneNode.Nodes.RemoveAt(channelNode.Index);
-                                        listChannelName[currentZone].RemoveAt(channelNode.Index);
-                                        listChannelInfo[currentZone].Rows.RemoveAt(channelNode.Index);
-                                        currentChannel = channelNode.Index;
+                                        int channelIndex = channelNode.Index; // as in zoneDelete
+                                        zoneNode.Nodes.RemoveAt(channelIndex);
+                                        listChannelName[currentZone].RemoveAt(channelIndex);
+                                        listChannelInfo[currentZone].Rows.RemoveAt(channelIndex);
+                                        currentChannel = channelIndex;
                                         if (currentChannel == channelNum[currentZone])
                                         {
                                             currentChannel--;
@@ -588,7 +590,7 @@ namespace ClientProgrammingSoftwave
                                                 if (Convert.ToInt32(listScanListMember[listNum].Rows[i][0]) == currentZone)
                                                 {
                                                     int nChaNum = Convert.ToInt32(listScanListMember[listNum].Rows[i][1]);
-                                                    if (nChaNum == channelNode.Index)
+                                                    if (nChaNum == channelIndex)
                                                     {
                                                         listScanListMember[listNum].Rows.RemoveAt(i);
                                                     }
@@ -612,7 +614,7 @@ namespace ClientProgrammingSoftwave
                                                 if (Convert.ToInt32(listScanListMember[listNum].Rows[i][0]) == currentZone)
                                                 {
                                                     int nChaNum = Convert.ToInt32(listScanListMember[listNum].Rows[i][1]);
-                                                    if (nChaNum > channelNode.Index)
+                                                    if (nChaNum > channelIndex)
                                                     {
                                                         listScanListMember[listNum].Rows[i][1] = nChaNum - 1;
                                                     }
