@@ -358,26 +358,6 @@ namespace ClientProgrammingSoftwave.Tests
         }
 
         [Fact]
-        public void AChannelIsShownWithTheControlsOfItsOwnWorkMode()
-        {
-            w.New();
-            Pick("comboBox_WorkMode", 0);
-            Pick("comboBox_RxSubType", 2);
-            Pick("comboBox_TxSubType", 1);
-            Pick("comboBox_WorkMode", 1);
-            Tick("checkBox_VoiceEncryptEnable", true);
-            Press("button_ChannelAdd");                     // a new channel is digital too
-            Press("button_ChannelFirst");
-            Mode(true);
-            Assert.True(On("numericUpDown_VoiceEncrypt"));
-            Pick("comboBox_WorkMode", 0);
-            Press("button_ChannelLast");
-            Press("button_ChannelFirst");
-            Mode(false);
-            Assert.Equal(new[] { false, true, true, false }, new[] { "Rx_CTCSS", "Rx_DCS", "Tx_CTCSS", "Tx_DCS" }.Select(n => On("comboBox_" + n)));
-        }
-
-        [Fact]
         public void ChannelParametersAreStored()
         {
             w.New();

@@ -36,7 +36,7 @@ namespace ClientProgrammingSoftwave
 				return;
 			}
 
-			// in decimal: in double a typed 400.00055 is 400.000549999... and came out as 400.00050
+			//用decimal计算：double中输入的400.00055为400.000549999...，会变成400.00050
 			decimal f = (decimal)Convert.ToDouble(textBox_RxFreq.Text);
 			decimal r = Math.Round(f, 4, MidpointRounding.AwayFromZero);
 			if(r > f)
@@ -86,7 +86,7 @@ namespace ClientProgrammingSoftwave
 				return;
 			}
 
-			// in decimal: in double a typed 400.00055 is 400.000549999... and came out as 400.00050
+			//用decimal计算：double中输入的400.00055为400.000549999...，会变成400.00050
 			decimal f = (decimal)Convert.ToDouble(textBox_TxFreq.Text);
 			decimal r = Math.Round(f, 4, MidpointRounding.AwayFromZero);
 			if(r > f)

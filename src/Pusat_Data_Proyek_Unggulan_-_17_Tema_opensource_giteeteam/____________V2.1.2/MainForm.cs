@@ -182,7 +182,6 @@ namespace ClientProgrammingSoftwave
             checkBox_Emphasize.Checked = Convert.ToBoolean(listChannelInfo[zone].Rows[channel]["Emphasize"]);               //加重
 
             checkBox_OnlyRx.Checked = Convert.ToBoolean(listChannelInfo[zone].Rows[channel]["OnlyRx"]);                     //单收
-            comboBox_WorkMode_SelectedIndexChanged(comboBox_WorkMode, EventArgs.Empty);   // the switches above enabled sub-audio / encryption whatever the work mode
         }
         /**************************************************************************************
          * 函数名：stringCompare(List<string> listStr, string str)

@@ -365,7 +365,7 @@ namespace ClientProgrammingSoftwave
                                 {
                                     return;
                                 }
-                                int zoneIndex = zoneNode.Index; // a removed node no longer tells its index (Mono gives 0)
+                                int zoneIndex = zoneNode.Index; //先记下索引：节点删除后Index不再可靠(Mono下为0)
                                 parentNode.Nodes.RemoveAt(zoneIndex);
                                 listZoneName.RemoveAt(zoneIndex);
                                 listChannelName.RemoveAt(zoneIndex);
@@ -569,7 +569,7 @@ namespace ClientProgrammingSoftwave
                                         {
                                             return;
                                         }
-                                        int channelIndex = channelNode.Index; // as in zoneDelete
+                                        int channelIndex = channelNode.Index; //先记下索引(同区域删除)
                                         zoneNode.Nodes.RemoveAt(channelIndex);
                                         listChannelName[currentZone].RemoveAt(channelIndex);
                                         listChannelInfo[currentZone].Rows.RemoveAt(channelIndex);
