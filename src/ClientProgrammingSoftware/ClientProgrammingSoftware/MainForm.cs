@@ -528,18 +528,19 @@ namespace ClientProgrammingSoftwave
 										{
 											return;
 										}
-										tn2.Nodes.RemoveAt(tn3.Index);
-										listRxGroupListName.RemoveAt(tn3.Index);
-										currentRxGroupList = tn3.Index;
+										int index = tn3.Index;	//a removed node keeps no Index under Mono
+										tn2.Nodes.RemoveAt(index);
+										listRxGroupListName.RemoveAt(index);
+										currentRxGroupList = index;
 										if (currentRxGroupList == listRxGroupListName.Count) currentRxGroupList--;
 										//---comboBox显示---
 										textBox_RxGroupListName.Text = listRxGroupListName[currentRxGroupList];
-										if (comboBox_RxGroupList.SelectedIndex == (tn3.Index + 1))
+										if (comboBox_RxGroupList.SelectedIndex == (index + 1))
 										{
 											comboBox_RxGroupList.SelectedIndex = 0;
 										}
-										comboBox_RxGroupList.Items.RemoveAt(tn3.Index + 1);
-										listRxGroupListMember.RemoveAt(tn3.Index);
+										comboBox_RxGroupList.Items.RemoveAt(index + 1);
+										listRxGroupListMember.RemoveAt(index);
 										// 刷新listView
 										listViewRxGroupListInit();
 										return;

@@ -550,7 +550,8 @@ namespace ClientProgrammingSoftwave
 
                     if (Encoding.GetEncoding("GBK").GetByteCount(textBoxControl.Text) > 16)
                     {
-                        textBoxControl.Text = Convert.ToString(dataGridView1.CurrentCell.Value);
+                        textBoxControl.Text = Convert.ToString(dtLinkman.Rows[e.RowIndex][e.ColumnIndex]);
+                        dataGridView1.CurrentCell.Value = textBoxControl.Text;
 
                         MessageBox.Show("输入字数超出范围!", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
@@ -584,6 +585,7 @@ namespace ClientProgrammingSoftwave
                             if (ID_Compare(dtLinkman, comboBoxControl.Text, 0xFFFFFF))
                             {
                                 comboBoxControl.Text = Convert.ToString(dtLinkman.Rows[e.RowIndex][e.ColumnIndex]);
+                                dataGridView1.CurrentCell.Value = dtLinkman.Rows[e.RowIndex][e.ColumnIndex];
                                 MessageBox.Show("只能选择一个\"全呼\"!", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information); //若已存在，则提示用户
                             }
                             else
@@ -665,14 +667,16 @@ namespace ClientProgrammingSoftwave
                     {
                         if ((Convert.ToInt32(textBoxControl.Text) < 1) || (Convert.ToInt32(textBoxControl.Text) > 16776415))
                         {
-                            textBoxControl.Text = Convert.ToString(dataGridView1.CurrentCell.Value);
+                            textBoxControl.Text = Convert.ToString(dtLinkman.Rows[e.RowIndex][e.ColumnIndex]);
+                            dataGridView1.CurrentCell.Value = textBoxControl.Text;
                             MessageBox.Show("请输入1~16776415之间的整数！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             break;
                         }
                     }
                     catch (Exception)
                     {
-                        textBoxControl.Text = Convert.ToString(dataGridView1.CurrentCell.Value);
+                        textBoxControl.Text = Convert.ToString(dtLinkman.Rows[e.RowIndex][e.ColumnIndex]);
+                        dataGridView1.CurrentCell.Value = textBoxControl.Text;
                         MessageBox.Show("请输入1~16776415之间的整数！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         break;
                     }
@@ -859,7 +863,8 @@ namespace ClientProgrammingSoftwave
 
             if (Encoding.GetEncoding("GBK").GetByteCount(textBoxControl.Text) > 39)
             {
-                textBoxControl.Text = Convert.ToString(dataGridView2.CurrentCell.Value);
+                textBoxControl.Text = Convert.ToString(dt_SMS.Rows[e.RowIndex][e.ColumnIndex]);
+                dataGridView2.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = textBoxControl.Text;
                 MessageBox.Show("输入字数超出范围!", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             else
