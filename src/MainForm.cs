@@ -197,7 +197,7 @@ namespace ClientProgrammingSoftwave
                                     return;
                                 }
 
-                                int index = node3.Index;    //a removed node keeps no Index under Mono
+                                int index = node3.Index;    //先记下索引：节点删除后Index不再可靠(Mono下为0)
                                 node2.Nodes.RemoveAt(index);
 
                                 listScanListName.RemoveAt(index);
@@ -573,28 +573,16 @@ namespace ClientProgrammingSoftwave
 
         private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            TreeNode section = null;
             switch (tabControl1.SelectedIndex)
             {
-                case 0: section = treeView1.Nodes[0].Nodes[0]; break;
-                case 1: section = treeView1.Nodes[0].Nodes[1]; break;
-                case 2: section = treeView1.Nodes[0].Nodes[2]; break;
-                case 3: section = treeView1.Nodes[0].Nodes[3].Nodes[0]; break;
-                case 4: section = treeView1.Nodes[0].Nodes[3].Nodes[1]; listViewRxGroupListInit(); break;
-                case 5: section = treeView1.Nodes[0].Nodes[3].Nodes[2]; break;
-                case 6: section = treeView1.Nodes[0].Nodes[4]; listViewScanListInit(); break;
+                case 0: treeView1.SelectedNode = treeView1.Nodes[0].Nodes[0]; break;
+                case 1: treeView1.SelectedNode = treeView1.Nodes[0].Nodes[1]; break;
+                case 2: treeView1.SelectedNode = treeView1.Nodes[0].Nodes[2]; break;
+                case 3: treeView1.SelectedNode = treeView1.Nodes[0].Nodes[3].Nodes[0]; break;
+                case 4: treeView1.SelectedNode = treeView1.Nodes[0].Nodes[3].Nodes[1]; listViewRxGroupListInit(); break;
+                case 5: treeView1.SelectedNode = treeView1.Nodes[0].Nodes[3].Nodes[2]; break;
+                case 6: treeView1.SelectedNode = treeView1.Nodes[0].Nodes[4]; listViewScanListInit(); break;
                 default: break;
-            }
-
-            //a zone, channel or list clicked in the tree stays selected; otherwise the tab's section is selected
-            TreeNode node = treeView1.SelectedNode;
-            while (node != null && node != section)
-            {
-                node = node.Parent;
-            }
-            if (node == null)
-            {
-                treeView1.SelectedNode = section;
             }
         }
         //显示密码

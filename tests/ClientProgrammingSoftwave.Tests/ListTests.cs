@@ -259,20 +259,20 @@ namespace ClientProgrammingSoftwave.Tests
                 Assert.Same(tabNodes[i], selected());
             }
 
-            // zones, channels, receive-group lists and scan lists open in their tab, and stay selected in the tree
+            // zones, channels, receive-group lists and scan lists open in their tab, which then selects its section in the tree
             for (int z = 0; z < 2; z++)
             {
                 Tab(0);
                 ClickNode(Node(2, z));
                 Assert.Equal(2, tab());
-                Assert.Same(Node(2, z), selected());
+                Assert.Same(Node(2), selected());
                 Assert.Equal(new[] { "区域" + (z + 1), "信道1" }, new[] { Box("textBox_ZoneName"), Box("textBox_ChannelName") });
                 Assert.Equal(new[] { z, 0 }, new[] { Field("currentZone"), Field("currentChannel") });
             }
             Tab(0);
             ClickNode(Node(2, 1, 1));
             Assert.Equal(2, tab());
-            Assert.Same(Node(2, 1, 1), selected());
+            Assert.Same(Node(2), selected());
             Assert.Equal(new[] { "区域2", "信道2" }, new[] { Box("textBox_ZoneName"), Box("textBox_ChannelName") });
             Assert.Equal(new[] { 1, 1 }, new[] { Field("currentZone"), Field("currentChannel") });
             ClickNode(Node(2, 0, 0));
@@ -283,7 +283,7 @@ namespace ClientProgrammingSoftwave.Tests
                 Tab(0);
                 ClickNode(Node(3, 1, l));
                 Assert.Equal(4, tab());
-                Assert.Same(Node(3, 1, l), selected());
+                Assert.Same(Node(3, 1), selected());
                 Assert.Equal("接收组列表" + (l + 1), Box("textBox_RxGroupListName"));
                 Assert.Equal(l, Field("currentRxGroupList"));
                 Assert.Equal(l == 0 ? new[] { "联系人1" } : new string[0], Items("listView_RxGroupListMember"));
@@ -291,7 +291,7 @@ namespace ClientProgrammingSoftwave.Tests
                 Tab(0);
                 ClickNode(Node(4, l));
                 Assert.Equal(6, tab());
-                Assert.Same(Node(4, l), selected());
+                Assert.Same(Node(4), selected());
                 Assert.Equal("扫描列表" + (l + 1), Box("textBox_ScanListName"));
                 Assert.Equal(l, Field("currentScanList"));
             }

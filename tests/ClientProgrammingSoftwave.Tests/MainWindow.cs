@@ -19,11 +19,12 @@ namespace ClientProgrammingSoftwave.Tests
     {
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
         public MainForm Form;
+        readonly Thread ui;
 
         public MainWindow()
         {
             var shown = new ManualResetEventSlim();
-            var ui = new Thread(() =>
+            ui = new Thread(() =>
             {
                 Form = new MainForm();
                 Form.Shown += (s, e) => shown.Set();
@@ -113,9 +114,13 @@ namespace ClientProgrammingSoftwave.Tests
             });
         }
 
+        // quit as a person does: close, confirm; the UI thread ends with the window
         public void Dispose()
         {
-            Expect(() => Form.Close());
+            Form.BeginInvoke((Action)(() => Form.Close()));
+            var box = WaitForm(f => f.GetType().Name == "MessageBoxForm");
+            Form.BeginInvoke((Action)(() => box.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick()));
+            ui.Join(15000);
         }
     }
 }

@@ -530,7 +530,7 @@ namespace ClientProgrammingSoftwave
 										{
 											return;
 										}
-										int index = tn3.Index;	//a removed node keeps no Index under Mono
+										int index = tn3.Index;	//先记下索引：节点删除后Index不再可靠(Mono下为0)
 										tn2.Nodes.RemoveAt(index);
 										listRxGroupListName.RemoveAt(index);
 										currentRxGroupList = index;
