@@ -137,6 +137,7 @@ namespace ClientProgrammingSoftwave.Tests
             Assert.Equal("Zz9", Dev["ChangePassword"]);
             Press("button_DisplayPassword");
             Assert.Equal('\0', w.Ui(() => C<TextBox>("textBox_ChangePassword").PasswordChar));
+            Assert.Equal("隐藏密码", Text("button_DisplayPassword"));
             Press("button_DisplayPassword");
             Assert.Equal('*', w.Ui(() => C<TextBox>("textBox_ChangePassword").PasswordChar));
             Assert.False(Key("textBox_ProgramPassword", '#'));
@@ -420,7 +421,7 @@ namespace ClientProgrammingSoftwave.Tests
         // ---- job 16: the checks it rests on
 
         [Fact]
-        public void PasswordKeysSwitchAndShowing()
+        public void PasswordKeysAndSwitchingOff()
         {
             w.New();
             foreach (var box in new[] { "textBox_ProgramPassword", "textBox_ChangePassword" })
@@ -430,14 +431,6 @@ namespace ClientProgrammingSoftwave.Tests
                 foreach (var k in " #-_.中\r") Assert.False(Key(box, k), box + " " + (int)k);
             }
             Assert.True((bool)Dev["ChangePasswordEn"]);
-            for (int i = 0; i < 2; i++)
-            {
-                bool hidden = w.Ui(() => C<TextBox>("textBox_ChangePassword").PasswordChar) == '*';
-                Press("button_DisplayPassword");
-                Assert.Equal(hidden ? '\0' : '*', w.Ui(() => C<TextBox>("textBox_ChangePassword").PasswordChar));
-                Assert.Equal(hidden ? "隐藏密码" : "显示密码", Text("button_DisplayPassword"));
-                Assert.Equal('*', w.Ui(() => C<TextBox>("textBox_ProgramPassword").PasswordChar));
-            }
             Tick("checkBox_ChangePasswordEn", false);
             Assert.False((bool)Dev["ChangePasswordEn"]);
             Assert.False(On("textBox_ChangePassword") || On("button_DisplayPassword"));
