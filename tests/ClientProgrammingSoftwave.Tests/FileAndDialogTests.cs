@@ -23,7 +23,7 @@ namespace ClientProgrammingSoftwave.Tests
         public void NewOffersTypesAndRangesCancelKeepsOkResetsToTheRange()
         {
             w.New();
-            Tab(2);
+            w.Tab(2);
             w.Click("button_ZoneAdd");
             string[] types = null, ranges = null;
             w.Modal(() => w.Get<ToolStripItem>("toolStripButton_New").PerformClick(), () =>
@@ -53,23 +53,23 @@ namespace ClientProgrammingSoftwave.Tests
             string path = TempFile(), ip = MainForm.Public_IP_Address, id = MainForm.Public_LoginID, pw = MainForm.Public_LoginPassword;
             try
             {
-                Tab(2);                                         // zone 2 with two channels, one of them changed
+                w.Tab(2);                                         // zone 2 with two channels, one of them changed
                 w.Click("button_ZoneAdd");
                 w.Click("button_ChannelAdd");
                 w.Ui(() => w.Get<TextBox>("textBox_RxFreq").Text = "433.125");
                 w.Handler("textBox_RxFreq_Leave");
                 w.Ui(() => w.Get<ComboBox>("comboBox_PowerLevel").SelectedIndex = 0);
                 w.Handler("comboBox_PowerLevel_Leave");
-                Tab(3);
+                w.Tab(3);
                 w.Click("button_LinkmanAdd");                   // 联系人2, group call, ID 2
-                Tab(4);
+                w.Tab(4);
                 w.Click("button_RxGroupListMemberAdd");
-                Tab(5);
+                w.Tab(5);
                 w.Click("button_SMS_Add");
-                Tab(6);
+                w.Tab(6);
                 w.Click("button_ScanListMemberAdd");
                 w.Click("button_ScanListMemberAdd");
-                Tab(1);
+                w.Tab(1);
                 w.Ui(() => w.Get<ComboBox>("comboBox_TOT").SelectedIndex = 2);
                 w.Handler("comboBox_TOT_Leave");
                 w.Ui(() => w.Get<TextBox>("textBox_LocalID").Text = "12345");
@@ -77,7 +77,7 @@ namespace ClientProgrammingSoftwave.Tests
                 w.Ui(() => w.Get<CheckBox>("checkBox_FreqDisplay").Checked = false);
                 w.Ui(() => w.Get<ComboBox>("comboBox_ScanListSelect").SelectedIndex = 1);
                 w.Handler("comboBox_ScanListSelect_Leave");
-                Tab(0);
+                w.Tab(0);
                 w.Ui(() => w.Get<CheckBox>("checkBox_ChangePasswordEn").Checked = true);
                 w.Ui(() => w.Get<TextBox>("textBox_ChangePassword").Text = "abc123");
                 w.Handler("textBox_ChangePassword_Leave");
@@ -121,7 +121,7 @@ namespace ClientProgrammingSoftwave.Tests
                 w.Modal(() => w.Get<ToolStripItem>("toolStripButton_Save").PerformClick(), () => Answer(path));
                 string[] lines = File.ReadAllLines(path);
                 Assert.Equal("DORRONOR-666D,3,,False", lines[0]);
-                Tab(2);
+                w.Tab(2);
                 w.Click("button_ZoneAdd");                      // the window now differs from the file
                 string before = Config();
                 foreach (string first in new[] { "DORRONOR-511,3,,False", "DORRONOR-666D,5,,False" })
@@ -216,7 +216,6 @@ namespace ClientProgrammingSoftwave.Tests
             return s.ToString();
         }
 
-        void Tab(int i) => w.Ui(() => w.Get<TabControl>("tabControl1").SelectedIndex = i);
         System.Collections.Generic.IEnumerable<TreeNode> Zones() => w.Get<TreeView>("treeView1").Nodes[0].Nodes[2].Nodes.Cast<TreeNode>();
         string[] Texts(string listView) => w.Get<ListView>(listView).Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
         static string[] Items(Form dialog, string combo) => ((ComboBox)dialog.Controls.Find(combo, true)[0]).Items.Cast<object>().Select(x => x.ToString()).ToArray();

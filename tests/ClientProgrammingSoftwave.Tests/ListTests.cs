@@ -16,7 +16,6 @@ namespace ClientProgrammingSoftwave.Tests
     public class ListTests
     {
         const string Contacts = "dataGridView1", Messages = "dataGridView2";
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
         readonly MainWindow w;
         public ListTests(MainWindow w) { this.w = w; }
 
@@ -30,9 +29,6 @@ namespace ClientProgrammingSoftwave.Tests
             return text;
         }
 
-        void Call(string handler, EventArgs e = null) =>
-            typeof(MainForm).GetMethod(handler, Any).Invoke(w.Form, new object[] { w.Form, e ?? EventArgs.Empty });
-
         DataGridView Grid(string name) => w.Get<DataGridView>(name);
         TreeNode Node(params int[] path) => w.Ui(() => path.Aggregate(w.Get<TreeView>("treeView1").Nodes[0], (n, i) => n.Nodes[i]));
         string[] Items(string listView) => w.Ui(() => w.Get<ListView>(listView).Items.Cast<ListViewItem>().Select(i => i.Text).ToArray());
@@ -43,13 +39,11 @@ namespace ClientProgrammingSoftwave.Tests
         string Box(string name) => w.Ui(() => w.Get<TextBox>(name).Text);
         string[] Children(params int[] path) => w.Ui(() => Node(path).Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
 
-        void Tab(int i) => w.Ui(() => w.Get<TabControl>("tabControl1").SelectedIndex = i);
-
         // clicks a tree node: the tree selects it, then reports AfterSelect by mouse
         void ClickNode(TreeNode n) => w.Ui(() =>
         {
             w.Get<TreeView>("treeView1").SelectedNode = n;
-            Call("treeView1_AfterSelect", new TreeViewEventArgs(n, TreeViewAction.ByMouse));
+            w.Handler("treeView1_AfterSelect", new TreeViewEventArgs(n, TreeViewAction.ByMouse));
         });
 
         // clicks a cell and then a button of the program
@@ -77,9 +71,9 @@ namespace ClientProgrammingSoftwave.Tests
         // a name box: focus it, type, leave it
         string Rename(string box, string text) => Run(() =>
         {
-            Call(box + "_Enter");
+            w.Handler(box + "_Enter");
             w.Get<TextBox>(box).Text = text;
-            Call(box + "_Leave");
+            w.Handler(box + "_Leave");
         });
 
         // picks an item of a list view as a click does
@@ -94,9 +88,7 @@ namespace ClientProgrammingSoftwave.Tests
         bool Types(Control box, string text, char key) => w.Ui(() =>
         {
             box.Text = text;
-            var e = new KeyPressEventArgs(key);
-            typeof(Control).GetMethod("OnKeyPress", Any).Invoke(box, new object[] { e });
-            return !e.Handled;
+            return w.Typed(box, key);
         });
 
         // ---------------------------------------------------------------- one test per job
@@ -105,7 +97,7 @@ namespace ClientProgrammingSoftwave.Tests
         public void Job12_ContactsAddInsertDeleteAndEdit()
         {
             w.New();
-            Tab(3);
+            w.Tab(3);
             w.Click("button_LinkmanAdd");
             Assert.Equal(new[] { "联系人1", "联系人2" }, Cells(Contacts, 0));
             Press("button_LinkmanInsert", Contacts, 0);
@@ -127,7 +119,7 @@ namespace ClientProgrammingSoftwave.Tests
         public void Job13_ReceiveGroupListsAddDeleteMoveRenameAndMembers()
         {
             w.New();
-            Tab(3);
+            w.Tab(3);
             w.Click("button_LinkmanAdd");                                   // a second group contact, ID 2
             ClickNode(Node(3, 1, 0));
             Assert.Equal(new[] { "联系人1" }, Items("listView_RxGroupListMember"));
@@ -174,7 +166,7 @@ namespace ClientProgrammingSoftwave.Tests
         public void Job14_ShortMessagesAddInsertDeleteAndEdit()
         {
             w.New();
-            Tab(5);
+            w.Tab(5);
             w.Click("button_SMS_Add");
             Assert.Null(Edit(Messages, 0, 1, "收到请回复"));
             Press("button_SMS_Insert", Messages, 1);
@@ -189,7 +181,7 @@ namespace ClientProgrammingSoftwave.Tests
         public void Job15_ScanListsAddDeleteMoveRenameChannelsAndChoice()
         {
             w.New();
-            Tab(2);
+            w.Tab(2);
             w.Click("button_ChannelAdd");                                    // 区域1: 信道1, 信道2
             ClickNode(Node(4, 0));
             Assert.Equal(new[] { "区域1-信道1", "区域1-信道2" }, Items("listView_ScanListUsableMember"));
@@ -212,7 +204,7 @@ namespace ClientProgrammingSoftwave.Tests
             Assert.Equal("常用", w.Ui(() => Node(4, 1).Text));
             Assert.Equal("常用", ComboItems("comboBox_ScanListSelect")[2]);
 
-            w.Ui(() => { w.Get<ComboBox>("comboBox_ScanListSelect").SelectedIndex = 3; Call("comboBox_ScanListSelect_Leave"); });
+            w.Ui(() => { w.Get<ComboBox>("comboBox_ScanListSelect").SelectedIndex = 3; w.Handler("comboBox_ScanListSelect_Leave"); });
             Assert.Equal(3, Convert.ToInt32(MainForm.dtBaseConfigInfo.Rows[0]["ScanListSelect"]));
             w.Click("button_ScanListDelete");                                // deletes 常用
             Assert.Equal(new[] { "扫描列表1", "扫描列表3" }, MainForm.listScanListName);
@@ -227,12 +219,12 @@ namespace ClientProgrammingSoftwave.Tests
         public void Job17_TreeAndTabsFollowEachOther()
         {
             w.New();
-            Tab(2);
+            w.Tab(2);
             w.Click("button_ZoneAdd");                                       // 区域2 with 信道1
             w.Click("button_ChannelAdd");                                    // 区域2: 信道1, 信道2
-            Tab(4);
+            w.Tab(4);
             w.Click("button_RxGroupListAdd");
-            Tab(6);
+            w.Tab(6);
             w.Click("button_ScanListAdd");
             var tree = w.Get<TreeView>("treeView1");
             var tabs = w.Get<TabControl>("tabControl1");
@@ -243,7 +235,7 @@ namespace ClientProgrammingSoftwave.Tests
             var sections = new[] { (Node(), 0), (Node(0), 0), (Node(1), 1), (Node(2), 2), (Node(3, 0), 3), (Node(3, 1), 4), (Node(3, 2), 5), (Node(4), 6) };
             foreach (var (node, index) in sections)
             {
-                Tab(index == 0 ? 1 : 0);
+                w.Tab(index == 0 ? 1 : 0);
                 ClickNode(node);
                 Assert.Equal(index, tab());
             }
@@ -255,21 +247,21 @@ namespace ClientProgrammingSoftwave.Tests
             var tabNodes = new[] { Node(0), Node(1), Node(2), Node(3, 0), Node(3, 1), Node(3, 2), Node(4) };
             for (int i = 6; i >= 0; i--)
             {
-                Tab(i);
+                w.Tab(i);
                 Assert.Same(tabNodes[i], selected());
             }
 
             // zones, channels, receive-group lists and scan lists open in their tab, which then selects its section in the tree
             for (int z = 0; z < 2; z++)
             {
-                Tab(0);
+                w.Tab(0);
                 ClickNode(Node(2, z));
                 Assert.Equal(2, tab());
                 Assert.Same(Node(2), selected());
                 Assert.Equal(new[] { "区域" + (z + 1), "信道1" }, new[] { Box("textBox_ZoneName"), Box("textBox_ChannelName") });
                 Assert.Equal(new[] { z, 0 }, new[] { Field("currentZone"), Field("currentChannel") });
             }
-            Tab(0);
+            w.Tab(0);
             ClickNode(Node(2, 1, 1));
             Assert.Equal(2, tab());
             Assert.Same(Node(2), selected());
@@ -280,7 +272,7 @@ namespace ClientProgrammingSoftwave.Tests
 
             for (int l = 0; l < 2; l++)
             {
-                Tab(0);
+                w.Tab(0);
                 ClickNode(Node(3, 1, l));
                 Assert.Equal(4, tab());
                 Assert.Same(Node(3, 1), selected());
@@ -288,7 +280,7 @@ namespace ClientProgrammingSoftwave.Tests
                 Assert.Equal(l, Field("currentRxGroupList"));
                 Assert.Equal(l == 0 ? new[] { "联系人1" } : new string[0], Items("listView_RxGroupListMember"));
 
-                Tab(0);
+                w.Tab(0);
                 ClickNode(Node(4, l));
                 Assert.Equal(6, tab());
                 Assert.Same(Node(4), selected());
@@ -313,7 +305,7 @@ namespace ClientProgrammingSoftwave.Tests
         public void ContactChecks_NamesAndCount()
         {
             w.New();
-            Tab(3);
+            w.Tab(3);
             Press("button_LinkmanDelete", Contacts, 0);
             Assert.Single(Column(MainForm.dtLinkman, 0));                    // one contact stays
 
@@ -343,7 +335,7 @@ namespace ClientProgrammingSoftwave.Tests
         public void ContactChecks_CallTypeAndId()
         {
             w.New();
-            Tab(3);
+            w.Tab(3);
             Times(2, "button_LinkmanAdd");                                   // IDs 1, 2, 3, all group calls
             foreach (var bad in new[] { "0", "16776416", "abc", "" })
             {
@@ -357,14 +349,14 @@ namespace ClientProgrammingSoftwave.Tests
             Assert.Equal(new[] { "1", "16776415", "3" }, Column(MainForm.dtLinkman, 2));
 
             // a group ID change follows into the receive-group lists
-            Tab(4);
+            w.Tab(4);
             w.Click("button_RxGroupListAdd");
             Pick("listView_RxGroupListUsableMember", 2);                      // 联系人3, then 联系人1
             w.Click("button_RxGroupListMemberAdd");
             Pick("listView_RxGroupListUsableMember", 0);
             w.Click("button_RxGroupListMemberAdd");
             Assert.Equal(new[] { 3, 1 }, MainForm.listRxGroupListMember[1]);
-            Tab(3);
+            w.Tab(3);
             Assert.Null(Edit(Contacts, 2, 0, "100"));
             Assert.Equal(new[] { 100 }, MainForm.listRxGroupListMember[0]);
             Assert.Equal(new[] { 3, 100 }, MainForm.listRxGroupListMember[1]);
@@ -390,7 +382,7 @@ namespace ClientProgrammingSoftwave.Tests
         public void ReceiveGroupListChecks()
         {
             w.New();
-            Tab(3);
+            w.Tab(3);
             Times(12, "button_LinkmanAdd");                                   // 13 group contacts, IDs 1..13
             Assert.Null(Edit(Contacts, 1, 12, "个呼"));                  // 联系人13 is no group
             ClickNode(Node(3, 1, 0));
@@ -427,7 +419,7 @@ namespace ClientProgrammingSoftwave.Tests
         public void ShortMessageChecks()
         {
             w.New();
-            Tab(5);
+            w.Tab(5);
             Press("button_SMS_Delete", Messages, 0);
             Assert.Single(Column(MainForm.dt_SMS, 0));                       // one stays
 
@@ -451,7 +443,7 @@ namespace ClientProgrammingSoftwave.Tests
         public void ScanListChecks()
         {
             w.New();
-            Tab(2);
+            w.Tab(2);
             Times(15, "button_ChannelAdd");                                  // 区域1: 16 channels
             w.Click("button_ZoneAdd");                                       // 区域2: 1 channel
             ClickNode(Node(4, 0));
@@ -470,7 +462,7 @@ namespace ClientProgrammingSoftwave.Tests
             Times(MainForm.SCAN_LIST_SIZE, "button_ScanListAdd");
             Assert.Equal(8, MainForm.listScanListName.Count);                 // at most 8
             Assert.Equal(9, ComboItems("comboBox_ScanListSelect").Length);
-            w.Ui(() => { w.Get<ComboBox>("comboBox_ScanListSelect").SelectedIndex = 8; Call("comboBox_ScanListSelect_Leave"); });
+            w.Ui(() => { w.Get<ComboBox>("comboBox_ScanListSelect").SelectedIndex = 8; w.Handler("comboBox_ScanListSelect_Leave"); });
             w.Click("button_ScanlistLast");
             w.Click("button_ScanListDelete");                                // the chosen one goes: 无 is chosen
             Assert.Equal(0, w.Ui(() => w.Get<ComboBox>("comboBox_ScanListSelect").SelectedIndex));
@@ -485,7 +477,7 @@ namespace ClientProgrammingSoftwave.Tests
         public void TypingStopsAtTheLimits()
         {
             w.New();
-            Tab(3);
+            w.Tab(3);
             var g = Grid(Contacts);
             Func<int, Control> edit = col => w.Ui(() => { g.Focus(); g.CurrentCell = g[col, 0]; g.BeginEdit(true); return g.EditingControl; });
             var name = edit(0);
@@ -501,7 +493,7 @@ namespace ClientProgrammingSoftwave.Tests
             Assert.True(Types(id, "12345678", '\b'));
             Assert.Null(Run(() => { g.CancelEdit(); g.EndEdit(); }));
 
-            Tab(5);
+            w.Tab(5);
             var g2 = Grid(Messages);
             var sms = w.Ui(() => { g2.Focus(); g2.CurrentCell = g2[0, 0]; g2.BeginEdit(true); return g2.EditingControl; });
             Assert.True(Types(sms, new string('汉', 18) + "a", '汉'));          // 39 GBK bytes

@@ -47,6 +47,15 @@ namespace ClientProgrammingSoftwave.Tests
             Ui(() => typeof(MainForm).GetMethod(name, Any).Invoke(Form, new object[] { Form, e ?? EventArgs.Empty }));
 
         public void Click(string name) => Ui(() => Get<Button>(name).PerformClick());
+        public void Tab(int i) => Ui(() => Get<TabControl>("tabControl1").SelectedIndex = i);
+
+        // a key typed into the control: false if the program blocks it
+        public bool Typed(Control c, char key) => Ui(() =>
+        {
+            var e = new KeyPressEventArgs(key);
+            typeof(Control).GetMethod("OnKeyPress", Any).Invoke(c, new object[] { e });
+            return !e.Handled;
+        });
         public void Menu(string name) => Ui(() => Get<ToolStripItem>(name).PerformClick());
 
         public Form WaitForm(Func<Form, bool> match, int ms = 15000)

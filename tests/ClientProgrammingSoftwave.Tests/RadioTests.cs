@@ -90,7 +90,7 @@ namespace ClientProgrammingSoftwave.Tests
             {
                 w.New();
                 // the menu item is hidden for this device; its handler opens the dialog
-                w.Modal(() => typeof(MainForm).GetMethod("PublicConfigToolStripMenuItem_Click", Any).Invoke(w.Form, new object[] { w.Form, EventArgs.Empty }), () =>
+                w.Modal(() => w.Handler("PublicConfigToolStripMenuItem_Click"), () =>
                 {
                     var d = w.WaitForm(f => f is PublicConfigForm);
                     RaiseDataReceived(d);

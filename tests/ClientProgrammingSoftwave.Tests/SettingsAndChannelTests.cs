@@ -66,9 +66,7 @@ namespace ClientProgrammingSoftwave.Tests
             if (text == null) text = c.Text; else c.Text = text;
             if (c is TextBoxBase t) { if (selected) t.SelectAll(); else t.Select(text.Length, 0); }
             if (c is ComboBox b) { if (selected) b.SelectAll(); else b.Select(text.Length, 0); }
-            var e = new KeyPressEventArgs(key);
-            typeof(Control).GetMethod("OnKeyPress", Any).Invoke(c, new object[] { e });
-            return !e.Handled;
+            return w.Typed(c, key);
         });
 
         // the names in the tree under 信道信息, or under one of its zones
@@ -78,7 +76,7 @@ namespace ClientProgrammingSoftwave.Tests
             return (zone < 0 ? n : n.Nodes[zone]).Nodes.Cast<TreeNode>().Select(x => x.Text).ToArray();
         });
         string[] Channels(int zone) => Zones(zone);
-        int Current(string what) => w.Ui(() => (int)typeof(MainForm).GetField("current" + what, Any).GetValue(w.Form));
+        int Current(string what) => w.Get<int>("current" + what);
 
         // ---- one test per job
 
