@@ -188,12 +188,16 @@ namespace ClientProgrammingSoftwave.Tests
             Assert.Empty(w.Ui(() => Application.OpenForms.OfType<AboutForm>().Where(f => f.Visible).ToArray()));
         }
 
-        // answers the Mono open/save file dialog as a person would: types the path into "File name" and presses Open/Save
+        // answers the Mono open/save file dialog as a person would: starts from the home folder ("Personal": Mono
+        // opens in a missing Desktop when the folder it remembers is gone), types the path into "File name"
+        // and presses Open/Save
         void Answer(string path)
         {
             var form = w.WaitForm(f => f.GetType().Name == "DialogForm");
             string button = w.Ui(() =>
             {
+                var home = MainWindow.Descendants(form).First(c => c.GetType().Name == "PopupButton" && c.Text == "Personal");
+                typeof(Control).GetMethod("OnClick", Any).Invoke(home, new object[] { EventArgs.Empty });
                 var dialog = (FileDialog)form.GetType().GetField("owner", Any).GetValue(form);
                 ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(dialog)).Text = path;
                 return dialog is SaveFileDialog ? "Save" : "Open";
