@@ -832,14 +832,14 @@ namespace ClientProgrammingSoftwave
                             destIndex += 17;
                             //Rx频率值
                             double x = System.Convert.ToDouble(MainForm.listChannelInfo[page].Rows[i]["RxFreq"]) ;
-                            int y = (int)(x * 1000000);
+                            int y = (int)Math.Round(x * 1000000);
                             buf[destIndex++] = (byte)y;
                             buf[destIndex++] = (byte)(y >> 8);
                             buf[destIndex++] = (byte)(y >> 16);
                             buf[destIndex++] = (byte)(y >> 24);
                             //Tx频率值
                             x = System.Convert.ToDouble(MainForm.listChannelInfo[page].Rows[i]["TxFreq"]);
-                            y = (int)(x * 1000000);
+                            y = (int)Math.Round(x * 1000000);
                             buf[destIndex++] = (byte)y;
                             buf[destIndex++] = (byte)(y >> 8);
                             buf[destIndex++] = (byte)(y >> 16);
