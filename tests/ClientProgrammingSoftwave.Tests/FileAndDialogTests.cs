@@ -96,9 +96,9 @@ namespace ClientProgrammingSoftwave.Tests
                 Assert.Equal(new[] { "区域1:信道1", "区域2:信道1,信道2" },
                     w.Ui(() => Zones().Select(z => z.Text + ":" + string.Join(",", z.Nodes.Cast<TreeNode>().Select(c => c.Text))).ToArray()));
                 Assert.Equal(new[] { "联系人1", "联系人2" }, w.Ui(() => w.Get<DataGridView>("dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[0].Value)).ToArray()));
-                Assert.Equal(new[] { "联系人1", "联系人2" }, w.Ui(() => Texts("listView_RxGroupListMember")));
+                Assert.Equal(new[] { "联系人1", "联系人2" }, w.Items("listView_RxGroupListMember"));
                 Assert.Equal(2, w.Ui(() => w.Get<DataGridView>("dataGridView2").Rows.Count));
-                Assert.Equal(new[] { "区域1-信道1", "区域2-信道1" }, w.Ui(() => Texts("listView_ScanListMember")));
+                Assert.Equal(new[] { "区域1-信道1", "区域2-信道1" }, w.Items("listView_ScanListMember"));
                 Assert.Equal(new object[] { 2, "12345", false, 1, true, "abc123" }, w.Ui(() => new object[] {
                     w.Get<ComboBox>("comboBox_TOT").SelectedIndex, w.Get<TextBox>("textBox_LocalID").Text,
                     w.Get<CheckBox>("checkBox_FreqDisplay").Checked, w.Get<ComboBox>("comboBox_ScanListSelect").SelectedIndex,
@@ -221,7 +221,6 @@ namespace ClientProgrammingSoftwave.Tests
         }
 
         System.Collections.Generic.IEnumerable<TreeNode> Zones() => w.Get<TreeView>("treeView1").Nodes[0].Nodes[2].Nodes.Cast<TreeNode>();
-        string[] Texts(string listView) => w.Get<ListView>(listView).Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
         static string[] Items(Form dialog, string combo) => ((ComboBox)dialog.Controls.Find(combo, true)[0]).Items.Cast<object>().Select(x => x.ToString()).ToArray();
         static string TempFile() => Path.Combine(Path.GetTempPath(), "cps-" + Guid.NewGuid().ToString("N"));
     }

@@ -31,7 +31,6 @@ namespace ClientProgrammingSoftwave.Tests
 
         DataGridView Grid(string name) => w.Get<DataGridView>(name);
         TreeNode Node(params int[] path) => w.Ui(() => path.Aggregate(w.Get<TreeView>("treeView1").Nodes[0], (n, i) => n.Nodes[i]));
-        string[] Items(string listView) => w.Ui(() => w.Get<ListView>(listView).Items.Cast<ListViewItem>().Select(i => i.Text).ToArray());
         string[] ComboItems(string combo) => w.Ui(() => w.Get<ComboBox>(combo).Items.Cast<object>().Select(o => o.ToString()).ToArray());
         string[] Column(DataTable t, int c) => t.Rows.Cast<DataRow>().Select(r => Convert.ToString(r[c])).ToArray();
         string[] Cells(string grid, int c) => w.Ui(() => Grid(grid).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[c].Value)).ToArray());
@@ -122,8 +121,8 @@ namespace ClientProgrammingSoftwave.Tests
             w.Tab(3);
             w.Click("button_LinkmanAdd");                                   // a second group contact, ID 2
             ClickNode(Node(3, 1, 0));
-            Assert.Equal(new[] { "联系人1" }, Items("listView_RxGroupListMember"));
-            Assert.Equal(new[] { "联系人2" }, Items("listView_RxGroupListUsableMember"));
+            Assert.Equal(new[] { "联系人1" }, w.Items("listView_RxGroupListMember"));
+            Assert.Equal(new[] { "联系人2" }, w.Items("listView_RxGroupListUsableMember"));
 
             Times(2, "button_RxGroupListAdd");
             Assert.Equal(new[] { "接收组列表1", "接收组列表2", "接收组列表3" }, MainForm.listRxGroupListName);
@@ -143,8 +142,8 @@ namespace ClientProgrammingSoftwave.Tests
             Pick("listView_RxGroupListUsableMember", 1);                      // 联系人2
             w.Click("button_RxGroupListMemberAdd");
             Assert.Equal(new[] { 2 }, MainForm.listRxGroupListMember[1]);
-            Assert.Equal(new[] { "联系人2" }, Items("listView_RxGroupListMember"));
-            Assert.Equal(new[] { "联系人1" }, Items("listView_RxGroupListUsableMember"));
+            Assert.Equal(new[] { "联系人2" }, w.Items("listView_RxGroupListMember"));
+            Assert.Equal(new[] { "联系人1" }, w.Items("listView_RxGroupListUsableMember"));
             w.Click("button_RxGroupListMemberDelete");
             Assert.Empty(MainForm.listRxGroupListMember[1]);
             Assert.Equal(2, w.Ui(() => w.Get<ListView>("listView_RxGroupListUsableMember").Items.Count));
@@ -157,7 +156,7 @@ namespace ClientProgrammingSoftwave.Tests
             Assert.Equal(2, MainForm.listRxGroupListMember.Count);
             Assert.Equal("接收组列表3", Box("textBox_RxGroupListName"));
             w.Click("button_RxGroupListUp");
-            Assert.Equal(new[] { "联系人1" }, Items("listView_RxGroupListMember"));
+            Assert.Equal(new[] { "联系人1" }, w.Items("listView_RxGroupListMember"));
             w.Click("button_RxGroupListLast");
             Assert.Equal(1, Field("currentRxGroupList"));
         }
@@ -184,15 +183,15 @@ namespace ClientProgrammingSoftwave.Tests
             w.Tab(2);
             w.Click("button_ChannelAdd");                                    // 区域1: 信道1, 信道2
             ClickNode(Node(4, 0));
-            Assert.Equal(new[] { "区域1-信道1", "区域1-信道2" }, Items("listView_ScanListUsableMember"));
+            Assert.Equal(new[] { "区域1-信道1", "区域1-信道2" }, w.Items("listView_ScanListUsableMember"));
             Pick("listView_ScanListUsableMember", 1);
             w.Click("button_ScanListMemberAdd");
-            Assert.Equal(new[] { "区域1-信道2" }, Items("listView_ScanListMember"));
-            Assert.Equal(new[] { "区域1-信道1" }, Items("listView_ScanListUsableMember"));
+            Assert.Equal(new[] { "区域1-信道2" }, w.Items("listView_ScanListMember"));
+            Assert.Equal(new[] { "区域1-信道1" }, w.Items("listView_ScanListUsableMember"));
             Assert.Equal(new object[] { 0, 1 }, MainForm.listScanListMember[0].Rows[0].ItemArray.Select(v => (object)Convert.ToInt32(v)));
             w.Click("button_ScanListMemberDelete");
             Assert.Equal(0, MainForm.listScanListMember[0].Rows.Count);
-            Assert.Equal(2, Items("listView_ScanListUsableMember").Length);
+            Assert.Equal(2, w.Items("listView_ScanListUsableMember").Length);
 
             Times(2, "button_ScanListAdd");
             Assert.Equal(new[] { "扫描列表1", "扫描列表2", "扫描列表3" }, MainForm.listScanListName);
@@ -278,7 +277,7 @@ namespace ClientProgrammingSoftwave.Tests
                 Assert.Same(Node(3, 1), selected());
                 Assert.Equal("接收组列表" + (l + 1), Box("textBox_RxGroupListName"));
                 Assert.Equal(l, Field("currentRxGroupList"));
-                Assert.Equal(l == 0 ? new[] { "联系人1" } : new string[0], Items("listView_RxGroupListMember"));
+                Assert.Equal(l == 0 ? new[] { "联系人1" } : new string[0], w.Items("listView_RxGroupListMember"));
 
                 w.Tab(0);
                 ClickNode(Node(4, l));
@@ -386,17 +385,17 @@ namespace ClientProgrammingSoftwave.Tests
             Times(12, "button_LinkmanAdd");                                   // 13 group contacts, IDs 1..13
             Assert.Null(Edit(Contacts, 1, 12, "个呼"));                  // 联系人13 is no group
             ClickNode(Node(3, 1, 0));
-            Assert.Equal(11, Items("listView_RxGroupListUsableMember").Length); // group contacts only
-            Assert.DoesNotContain("联系人13", Items("listView_RxGroupListUsableMember"));
+            Assert.Equal(11, w.Items("listView_RxGroupListUsableMember").Length); // group contacts only
+            Assert.DoesNotContain("联系人13", w.Items("listView_RxGroupListUsableMember"));
             Times(11, "button_RxGroupListMemberAdd");
             Assert.Equal(10, MainForm.listRxGroupListMember[0].Count);        // at most 10 members
             Assert.Equal(Enumerable.Range(1, 10), MainForm.listRxGroupListMember[0]);
-            Assert.Equal(new[] { "联系人11", "联系人12" }, Items("listView_RxGroupListUsableMember"));
+            Assert.Equal(new[] { "联系人11", "联系人12" }, w.Items("listView_RxGroupListUsableMember"));
 
             Pick("listView_RxGroupListMember", 4);
             w.Click("button_RxGroupListMemberDelete");
             Assert.Equal(new[] { 1, 2, 3, 4, 6, 7, 8, 9, 10 }, MainForm.listRxGroupListMember[0]);
-            Assert.Equal(new[] { "联系人5", "联系人11", "联系人12" }, Items("listView_RxGroupListUsableMember"));
+            Assert.Equal(new[] { "联系人5", "联系人11", "联系人12" }, w.Items("listView_RxGroupListUsableMember"));
 
             Assert.Equal("输入字数超出范围!", Rename("textBox_RxGroupListName", "一二三四五六七八9"));
             Assert.Equal("接收组列表1", Box("textBox_RxGroupListName"));
@@ -447,11 +446,11 @@ namespace ClientProgrammingSoftwave.Tests
             Times(15, "button_ChannelAdd");                                  // 区域1: 16 channels
             w.Click("button_ZoneAdd");                                       // 区域2: 1 channel
             ClickNode(Node(4, 0));
-            Assert.Equal(17, Items("listView_ScanListUsableMember").Length);
+            Assert.Equal(17, w.Items("listView_ScanListUsableMember").Length);
             Times(17, "button_ScanListMemberAdd");
             Assert.Equal(16, MainForm.listScanListMember[0].Rows.Count);      // at most 16 channels
-            Assert.Equal(Enumerable.Range(1, 16).Select(i => "区域1-信道" + i), Items("listView_ScanListMember"));
-            Assert.Equal(new[] { "区域2-信道1" }, Items("listView_ScanListUsableMember"));
+            Assert.Equal(Enumerable.Range(1, 16).Select(i => "区域1-信道" + i), w.Items("listView_ScanListMember"));
+            Assert.Equal(new[] { "区域2-信道1" }, w.Items("listView_ScanListUsableMember"));
 
             Assert.Equal("输入字数超出范围!", Rename("textBox_ScanListName", "一二三四五六七八9"));
             Assert.Equal("扫描列表1", Box("textBox_ScanListName"));

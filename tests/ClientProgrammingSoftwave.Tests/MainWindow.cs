@@ -56,6 +56,7 @@ namespace ClientProgrammingSoftwave.Tests
             typeof(Control).GetMethod("OnKeyPress", Any).Invoke(c, new object[] { e });
             return !e.Handled;
         });
+        public string[] Items(string listView) => Ui(() => Get<ListView>(listView).Items.Cast<ListViewItem>().Select(i => i.Text).ToArray());
         public void Menu(string name) => Ui(() => Get<ToolStripItem>(name).PerformClick());
 
         public Form WaitForm(Func<Form, bool> match, int ms = 15000)
