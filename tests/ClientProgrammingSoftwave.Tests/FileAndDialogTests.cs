@@ -112,7 +112,7 @@ namespace ClientProgrammingSoftwave.Tests
         }
 
         [Fact]
-        public void OpenRefusesAFileOfAnotherDeviceTypeOrRange()
+        public void OpenRefusesAFileOfAnotherDeviceTypeOrRangeOrAMalformedOne()
         {
             w.New();
             string path = TempFile();
@@ -124,10 +124,13 @@ namespace ClientProgrammingSoftwave.Tests
                 w.Tab(2);
                 w.Click("button_ZoneAdd");                      // the window now differs from the file
                 string before = Config();
-                foreach (string first in new[] { "DORRONOR-511,3,,False", "DORRONOR-666D,5,,False" })
+                string[] With(int line, string text) => lines.Select((l, i) => i == line ? text : l).ToArray();
+                int contact = Array.FindIndex(lines, l => l.StartsWith("联系人1,"));
+                foreach (string[] file in new[] { With(0, "DORRONOR-511,3,,False"), With(0, "DORRONOR-666D,5,,False"),
+                    With(0, "DORRONOR-666D,0,,False").Take(lines.Length - 1).ToArray(),    // truncated: the last line is missing
+                    With(contact, "联系人1,x,1") })                                      // a call type that is no number
                 {
-                    lines[0] = first;
-                    File.WriteAllLines(path, lines);
+                    File.WriteAllLines(path, file);
                     string message = null;
                     w.Modal(() => w.Get<ToolStripItem>("OpenToolStripMenuItem").PerformClick(), () => { Answer(path); message = w.Answer(); });
                     Assert.Equal("打开文件错误!", message);

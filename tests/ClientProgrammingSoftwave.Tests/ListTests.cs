@@ -148,7 +148,17 @@ namespace ClientProgrammingSoftwave.Tests
             Assert.Empty(MainForm.listRxGroupListMember[1]);
             Assert.Equal(2, w.Ui(() => w.Get<ListView>("listView_RxGroupListUsableMember").Items.Count));
 
+            w.Tab(2);                                                       // channel 1 uses 近邻, a new channel 2 接收组列表3
+            foreach (int group in new[] { 2, 3 })
+            {
+                if (group == 3) w.Click("button_ChannelAdd");
+                w.Ui(() => w.Get<ComboBox>("comboBox_RxGroupList").SelectedIndex = group);
+                w.Handler("comboBox_RxGroupList_Leave");
+            }
+            ClickNode(Node(3, 1, 1));
             w.Click("button_RxGroupListDelete");                            // deletes 近邻, the one shown
+            Assert.Equal(new[] { 0, 2 }, MainForm.listChannelInfo[0].Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["RxGroupList"])));
+            Assert.Equal(2, w.Ui(() => w.Get<ComboBox>("comboBox_RxGroupList").SelectedIndex));
             Assert.Equal(new[] { "接收组列表1", "接收组列表3" }, MainForm.listRxGroupListName);
             Assert.Equal(new[] { "接收组列表1", "接收组列表3" }, Children(3, 1));
             Assert.Equal(new[] { "无", "接收组列表1", "接收组列表3" }, ComboItems("comboBox_RxGroupList"));

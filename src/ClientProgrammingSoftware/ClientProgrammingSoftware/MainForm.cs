@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.IO.Ports;
@@ -542,6 +543,14 @@ namespace ClientProgrammingSoftwave
 											comboBox_RxGroupList.SelectedIndex = 0;
 										}
 										comboBox_RxGroupList.Items.RemoveAt(index + 1);
+										foreach (DataTable dt in listChannelInfo)		// 信道所用的接收组随之前移，所用的被删则为"无"
+										{
+											foreach (DataRow dr in dt.Rows)
+											{
+												int n = Convert.ToInt32(dr["RxGroupList"]);
+												if (n > index) dr["RxGroupList"] = (n == index + 1) ? 0 : n - 1;
+											}
+										}
 										listRxGroupListMember.RemoveAt(index);
 										// 刷新listView
 										listViewRxGroupListInit();

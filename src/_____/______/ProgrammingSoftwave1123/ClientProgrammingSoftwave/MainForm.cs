@@ -275,6 +275,17 @@ namespace ClientProgrammingSoftwave
             openFileDialog1.FileName = "";
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
+                // 记下当前配置：文件有误时恢复，不留半载入的数据
+                object[] deviceInfoBackup = dtDeviceInfo.Rows[0].ItemArray, baseConfigInfoBackup = dtBaseConfigInfo.Rows[0].ItemArray;
+                int[] channelNumBackup = (int[])channelNum.Clone();
+                int zoneNumBackup = zoneNum, linkmanNumBackup = linkmanNum, SMS_NumBackup = SMS_Num;
+                List<string> zoneNameBackup = new List<string>(listZoneName), rxGroupListNameBackup = new List<string>(listRxGroupListName), scanListNameBackup = new List<string>(listScanListName);
+                List<List<string>> channelNameBackup = new List<List<string>>(listChannelName);
+                List<DataTable> channelInfoBackup = new List<DataTable>(listChannelInfo), scanListMemberBackup = new List<DataTable>(listScanListMember);
+                List<List<int>> rxGroupListMemberBackup = new List<List<int>>(listRxGroupListMember);
+                DataTable linkmanBackup = dtLinkman.Copy(), SMS_Backup = dt_SMS.Copy();
+                string[] publicConfigBackup = { Public_IP_Address, Public_LoginID, Public_LoginPassword };
+                bool halfLoaded = false;
                 try
                 {
                     string fileName = openFileDialog1.FileName;
@@ -303,6 +314,7 @@ namespace ClientProgrammingSoftwave
                         MessageBox.Show("打开文件错误!", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
                     }
+                    halfLoaded = true;
                     dtDeviceInfo.Rows[0]["DeviceType"] = sections[0];                            //设备类型
                     if (Convert.ToInt32(sections[1]) > FREQ_RANGE.Length - 1)
                     {
@@ -474,10 +486,38 @@ namespace ClientProgrammingSoftwave
                     Public_LoginPassword = sections[2];
 
                     display(); // 显示列表
+                    halfLoaded = false;
                 }
                 catch (IOException excp)
                 {
                     MessageBox.Show(excp.ToString(), "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+                catch (Exception excp) when (excp is FormatException || excp is OverflowException || excp is IndexOutOfRangeException || excp is ArgumentException)
+                {
+                    MessageBox.Show("打开文件错误!", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);   // 字段缺失或不是数字
+                }
+                finally
+                {
+                    if (halfLoaded)    // 未能完整打开：恢复原配置
+                    {
+                        dtDeviceInfo.Rows[0].ItemArray = deviceInfoBackup;
+                        dtBaseConfigInfo.Rows[0].ItemArray = baseConfigInfoBackup;
+                        channelNumBackup.CopyTo(channelNum, 0);
+                        zoneNum = zoneNumBackup; linkmanNum = linkmanNumBackup; SMS_Num = SMS_NumBackup;
+                        listZoneName.Clear(); listZoneName.AddRange(zoneNameBackup);
+                        listChannelName.Clear(); listChannelName.AddRange(channelNameBackup);
+                        listChannelInfo.Clear(); listChannelInfo.AddRange(channelInfoBackup);
+                        listRxGroupListName.Clear(); listRxGroupListName.AddRange(rxGroupListNameBackup);
+                        listRxGroupListMember.Clear(); listRxGroupListMember.AddRange(rxGroupListMemberBackup);
+                        listScanListName.Clear(); listScanListName.AddRange(scanListNameBackup);
+                        listScanListMember.Clear(); listScanListMember.AddRange(scanListMemberBackup);
+                        dtLinkman.Clear(); dtLinkman.Merge(linkmanBackup);
+                        dt_SMS.Clear(); dt_SMS.Merge(SMS_Backup);
+                        Public_IP_Address = publicConfigBackup[0]; Public_LoginID = publicConfigBackup[1]; Public_LoginPassword = publicConfigBackup[2];
+                        deviceInfoChange(Convert.ToString(dtDeviceInfo.Rows[0]["DeviceType"]),
+                                        Convert.ToInt32(dtDeviceInfo.Rows[0]["FreqRangeIndex"]));
+                        display();
+                    }
                 }
             }
         }
