@@ -11,7 +11,7 @@ using Xunit;
 
 namespace ClientProgrammingSoftwave.Tests
 {
-    // Jobs 2 (New), 3 (Save), 4 (Open), 7 (port), 8 (About)
+    // File → New, Save and Open, Setting → port, Help → About
     [Collection("MainForm")]
     public class FileAndDialogTests
     {

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace ClientProgrammingSoftwave.Tests
 {
-    // Jobs 12-15, 17 and 18: contacts, receive-group lists, short messages, scan lists, tree and tabs, quit.
+    // Contacts, receive-group lists, short messages, scan lists, tree and tabs, quit.
     // Cell edits are driven as a person makes them (current cell, begin edit, type into the editing control,
     // end edit, click away); under Mono's DataGridView EndEdit commits the cell and raises CellEndEdit
     // before CellLeave, so the contacts grid checks in CellEndEdit and the messages grid in CellLeave.
@@ -90,10 +90,10 @@ namespace ClientProgrammingSoftwave.Tests
             return w.Typed(box, key);
         });
 
-        // ---------------------------------------------------------------- one test per job
+        // ---------------------------------------------------------------- the editing itself
 
         [Fact]
-        public void Job12_ContactsAddInsertDeleteAndEdit()
+        public void ContactsAddInsertDeleteAndEdit()
         {
             w.New();
             w.Tab(3);
@@ -115,7 +115,7 @@ namespace ClientProgrammingSoftwave.Tests
         }
 
         [Fact]
-        public void Job13_ReceiveGroupListsAddDeleteMoveRenameAndMembers()
+        public void ReceiveGroupListsAddDeleteMoveRenameAndMembers()
         {
             w.New();
             w.Tab(3);
@@ -172,7 +172,7 @@ namespace ClientProgrammingSoftwave.Tests
         }
 
         [Fact]
-        public void Job14_ShortMessagesAddInsertDeleteAndEdit()
+        public void ShortMessagesAddInsertDeleteAndEdit()
         {
             w.New();
             w.Tab(5);
@@ -187,7 +187,7 @@ namespace ClientProgrammingSoftwave.Tests
         }
 
         [Fact]
-        public void Job15_ScanListsAddDeleteMoveRenameChannelsAndChoice()
+        public void ScanListsAddDeleteMoveRenameChannelsAndChoice()
         {
             w.New();
             w.Tab(2);
@@ -225,7 +225,7 @@ namespace ClientProgrammingSoftwave.Tests
         }
 
         [Fact]
-        public void Job17_TreeAndTabsFollowEachOther()
+        public void TreeAndTabsFollowEachOther()
         {
             w.New();
             w.Tab(2);
@@ -299,7 +299,7 @@ namespace ClientProgrammingSoftwave.Tests
         }
 
         [Fact]
-        public void Job18_QuitAsksFirstAndCancelKeepsTheWindow()
+        public void QuitAsksFirstAndCancelKeepsTheWindow()
         {
             Assert.Equal("确认要退出程序吗？", w.Expect(() => w.Get<ToolStripMenuItem>("QuitToolStripMenuItem").PerformClick(), "Cancel"));
             Assert.True(w.Ui(() => w.Form.Visible && !w.Form.IsDisposed));
@@ -308,7 +308,7 @@ namespace ClientProgrammingSoftwave.Tests
             Assert.Contains(w.Form, w.Ui(() => Application.OpenForms.Cast<Form>().ToArray()));
         }
 
-        // ---------------------------------------------------------------- the checks these jobs rest on
+        // ---------------------------------------------------------------- the checks the editing rests on
 
         [Fact]
         public void ContactChecks_NamesAndCount()

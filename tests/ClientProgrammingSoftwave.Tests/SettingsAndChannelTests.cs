@@ -8,7 +8,7 @@ using Xunit;
 
 namespace ClientProgrammingSoftwave.Tests
 {
-    // Jobs 10 (general settings), 11 (zones and channels) and 16 (device info and passwords), worked as a person
+    // General settings, zones and channels, device info and passwords, worked as a person
     // works them: the control is chosen on its tab, changed, and the focus moves on (its Leave runs); keys go
     // through the control's own KeyPress; buttons are pressed on their tab.
     [Collection("MainForm")]
@@ -78,10 +78,10 @@ namespace ClientProgrammingSoftwave.Tests
         string[] Channels(int zone) => Zones(zone);
         int Current(string what) => w.Get<int>("current" + what);
 
-        // ---- one test per job
+        // ---- the editing itself
 
         [Fact]
-        public void Job10_GeneralSettingsAreStoredIntoTheConfiguration()
+        public void GeneralSettingsAreStoredIntoTheConfiguration()
         {
             w.New();
             var combos = MainForm.dtBaseConfigInfo.Columns.Cast<DataColumn>().Select(c => c.ColumnName).Except(new[] { "LocalID", "FreqDisplay" });
@@ -101,7 +101,7 @@ namespace ClientProgrammingSoftwave.Tests
         }
 
         [Fact]
-        public void Job11_ZonesAndChannelsAreEdited()
+        public void ZonesAndChannelsAreEdited()
         {
             w.New();
             Press("button_ZoneAdd");
@@ -123,7 +123,7 @@ namespace ClientProgrammingSoftwave.Tests
         }
 
         [Fact]
-        public void Job16_PasswordsAreKeptAndShown()
+        public void PasswordsAreKeptAndShown()
         {
             w.New();
             Assert.False(On("textBox_ChangePassword"));
@@ -141,7 +141,7 @@ namespace ClientProgrammingSoftwave.Tests
             Assert.False(Key("textBox_ProgramPassword", '#'));
         }
 
-        // ---- job 10: the checks it rests on
+        // ---- general settings: the checks they rest on
 
         [Fact]
         public void LocalIdTakesOnly1To16776415()
@@ -183,7 +183,7 @@ namespace ClientProgrammingSoftwave.Tests
             Assert.True((bool)Base["FreqDisplay"]);
         }
 
-        // ---- job 11: the checks it rests on
+        // ---- zones and channels: the checks they rest on
 
         [Fact]
         public void ZonesAndChannelsStopAtTheirLimitsAndTheLastOneStays()
@@ -416,7 +416,7 @@ namespace ClientProgrammingSoftwave.Tests
             Assert.Equal(new[] { new[] { 0, 2 }, new[] { 1, 0 }, new[] { 1, 1 } }, Members());
         }
 
-        // ---- job 16: the checks it rests on
+        // ---- passwords: the checks they rest on
 
         [Fact]
         public void PasswordKeysAndSwitchingOff()
