@@ -718,7 +718,7 @@ namespace ClientProgrammingSoftwave
                     if (page == 0)
                     {
                         buf[destIndex++] = (byte)(MainForm.zoneNum);
-                        for (int i = 0; i < 64; i++)
+                        for (int i = 0; i < MainForm.ZONE_SIZE_MAX; i++)
                         {
                             if (i < MainForm.zoneNum)
                             {
@@ -869,8 +869,8 @@ namespace ClientProgrammingSoftwave
                             switch (y)
                             {
                                 case 0://无
-                                    buf[destIndex++] = (byte)(0xFF);
-                                    buf[destIndex++] = (byte)(0xFF);
+                                    buf[destIndex++] = 0xFF;
+                                    buf[destIndex++] = 0xFF;
                                     break;
                                 case 1:
                                     x = System.Convert.ToDouble(MainForm.listChannelInfo[page].Rows[i]["Rx_CTCSS"]);
@@ -897,8 +897,8 @@ namespace ClientProgrammingSoftwave
                             switch (y)
                             {
                                 case 0://无
-                                    buf[destIndex++] = (byte)(0xFF);
-                                    buf[destIndex++] = (byte)(0xFF);
+                                    buf[destIndex++] = 0xFF;
+                                    buf[destIndex++] = 0xFF;
                                     break;
                                 case 1:
                                     x = System.Convert.ToDouble(MainForm.listChannelInfo[page].Rows[i]["Tx_CTCSS"]);
@@ -967,11 +967,11 @@ namespace ClientProgrammingSoftwave
                         buf[destIndex++] =  (byte)(i+1);
                         if (MainForm.dtLinkman.Rows[i][1].ToString() == "全呼")
                         {
-                            buf[destIndex++] = 6; ;
+                            buf[destIndex++] = 6;
                         }
                         else if (MainForm.dtLinkman.Rows[i][1].ToString() == "个呼")
                         {
-                            buf[destIndex++] = 5; ;
+                            buf[destIndex++] = 5;
                         }
                         else
                         {
@@ -1134,14 +1134,14 @@ namespace ClientProgrammingSoftwave
                 {
                     if (listByte[listByteIndex][destIndex + i] != '-')
                     {
-                        listByte[listByteIndex][destIndex + i] = (byte)(0x2D);
+                        listByte[listByteIndex][destIndex + i] = 0x2D;
                     }
                 }
                 else
                 {
                     if ((listByte[listByteIndex][destIndex + i] < '0') || (listByte[listByteIndex][destIndex + i] > '9'))
                     {
-                        listByte[listByteIndex][destIndex + i] = (byte)(0x30);
+                        listByte[listByteIndex][destIndex + i] = 0x30;
                     }
                 }
             }
@@ -1158,14 +1158,14 @@ namespace ClientProgrammingSoftwave
             {
                 if (i < listByte[listByteIndex][destIndex - 1])
                 {
-                    if ((listByte[listByteIndex][destIndex + i] < 1) || (listByte[listByteIndex][destIndex + i] > 16))
+                    if ((listByte[listByteIndex][destIndex + i] < 1) || (listByte[listByteIndex][destIndex + i] > MainForm.CHANNEL_SIZE))
                     {
                         return false;
                     }
                 }
             }
-            destIndex += 64;
-            if (listByte[listByteIndex][destIndex] < 1 || listByte[listByteIndex][destIndex] > 128)
+            destIndex += MainForm.ZONE_SIZE_MAX;
+            if (listByte[listByteIndex][destIndex] < 1 || listByte[listByteIndex][destIndex] > MainForm.LINKMAN_SIZE)
             {
                 return false;
             }
@@ -1173,7 +1173,7 @@ namespace ClientProgrammingSoftwave
             {
                 destIndex++;
             }
-            if (listByte[listByteIndex][destIndex] < 1 || listByte[listByteIndex][destIndex] > 32)
+            if (listByte[listByteIndex][destIndex] < 1 || listByte[listByteIndex][destIndex] > MainForm.RX_GROUP_LIST_SIZE)
             {
                 return false;
             }
@@ -1181,7 +1181,7 @@ namespace ClientProgrammingSoftwave
             {
                 destIndex++;
             }
-            if (listByte[listByteIndex][destIndex] < 1 || listByte[listByteIndex][destIndex] > 20)
+            if (listByte[listByteIndex][destIndex] < 1 || listByte[listByteIndex][destIndex] > MainForm.SMS_SIZE)
             {
                 return false;
             }
@@ -1189,7 +1189,7 @@ namespace ClientProgrammingSoftwave
             {
                 destIndex++;
             }
-            if (listByte[listByteIndex][destIndex] < 1 || listByte[listByteIndex][destIndex] > 8)
+            if (listByte[listByteIndex][destIndex] < 1 || listByte[listByteIndex][destIndex] > MainForm.SCAN_LIST_SIZE)
             {
                 return false;
             }
@@ -1206,7 +1206,7 @@ namespace ClientProgrammingSoftwave
                 else
                     MainForm.channelNum[i] = 0;
             }
-            destIndex += 64;
+            destIndex += MainForm.ZONE_SIZE_MAX;
 
             MainForm.linkmanNum = listByte[listByteIndex][destIndex++];
             MainForm.rxGroupListNum = listByte[listByteIndex][destIndex++];
@@ -1502,7 +1502,7 @@ namespace ClientProgrammingSoftwave
 
                 destIndex += 17;
                 int memberSum = listByte[listByteIndex][destIndex];
-                if (memberSum > 10)
+                if (memberSum > MainForm.RX_GROUP_LIST_MEMBER_SIZE)
                 {
                     memberSum = 0;
                 }
@@ -1565,7 +1565,7 @@ namespace ClientProgrammingSoftwave
                 
                 destIndex += 17;
                 int memberSum = listByte[listByteIndex][destIndex];
-                if (memberSum > 16)
+                if (memberSum > MainForm.SCAN_LIST_MEMBER_SIZE)
                 {
                     memberSum = 0;
                 }
@@ -1630,13 +1630,13 @@ namespace ClientProgrammingSoftwave
             }
             for (int i = 0; i < len - data.Length; i++)
             {
-                dest[i + destIndex + data.Length] = (byte)0x00;
+                dest[i + destIndex + data.Length] = 0x00;
             }
         }
 
         private string byteArrayToString(byte[] src, int srcIndex, int len)
         {
-            int maxlen, n;
+            int n;
 
             for (n = 0; n < len; n++)
             {
@@ -1645,8 +1645,7 @@ namespace ClientProgrammingSoftwave
                     break;
                 }
             }
-            maxlen = n;
-            string dest = Encoding.GetEncoding("GBK").GetString(src.Skip(srcIndex).Take(maxlen).ToArray());
+            string dest = Encoding.GetEncoding("GBK").GetString(src.Skip(srcIndex).Take(n).ToArray());
             return dest;
         }
 
