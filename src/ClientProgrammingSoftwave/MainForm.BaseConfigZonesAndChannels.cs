@@ -494,7 +494,7 @@ namespace ClientProgrammingSoftwave
                             {
                                 // 对当前区域的信道数进行判断
                                 currentZone = zoneNode.Index;
-                                if (channelNum[currentZone] < 16)
+                                if (channelNum[currentZone] < CHANNEL_SIZE)
                                 {
                                     channelNum[currentZone]++;
                                 }
@@ -505,7 +505,7 @@ namespace ClientProgrammingSoftwave
 
                                 // 查找名字的存在
                                 string tempStr = "";
-                                for (int i = 1; i <= 16; i++)
+                                for (int i = 1; i <= CHANNEL_SIZE; i++)
                                 {
                                     tempStr = "信道" + i.ToString();
                                     if (!stringCompare(listChannelName[currentZone], tempStr))
@@ -782,7 +782,7 @@ namespace ClientProgrammingSoftwave
                     }
                 }
             }
-            else if (Encoding.GetEncoding("GBK").GetByteCount(textBox_ZoneName.Text) >= 16)
+            else if (Encoding.GetEncoding("GBK").GetByteCount(textBox_ZoneName.Text) >= INPUT_MAX_LENGTH_SIZE)
             {
                 if (e.KeyChar != (char)8)
                 {
@@ -819,12 +819,11 @@ namespace ClientProgrammingSoftwave
         {
             if (focusText != textBox_ZoneName.Text) // 字符有变动时
             {
-                if (Encoding.GetEncoding("GBK").GetByteCount(textBox_ZoneName.Text) <= 16)
+                if (Encoding.GetEncoding("GBK").GetByteCount(textBox_ZoneName.Text) <= INPUT_MAX_LENGTH_SIZE)
                 {
                     if (!stringCompare(listZoneName, textBox_ZoneName.Text))
                     {
-                        TreeNode tZoneNode = treeView1.Nodes[0].Nodes[2].Nodes[currentZone];
-                        tZoneNode.Text = textBox_ZoneName.Text;
+                        treeView1.Nodes[0].Nodes[2].Nodes[currentZone].Text = textBox_ZoneName.Text;
                         // 更新区域别名表
                         listZoneName[currentZone] = textBox_ZoneName.Text;
                     }
@@ -857,7 +856,7 @@ namespace ClientProgrammingSoftwave
                     }
                 }
             }
-            else if (Encoding.GetEncoding("GBK").GetByteCount(textBox_ChannelName.Text) >= 16)
+            else if (Encoding.GetEncoding("GBK").GetByteCount(textBox_ChannelName.Text) >= INPUT_MAX_LENGTH_SIZE)
             {
                 if (e.KeyChar != (char)8)
                 {
@@ -894,13 +893,11 @@ namespace ClientProgrammingSoftwave
         {
             if (focusText != textBox_ChannelName.Text) // 字符有变动时
             {
-                if (Encoding.GetEncoding("GBK").GetByteCount(textBox_ChannelName.Text) <= 16)
+                if (Encoding.GetEncoding("GBK").GetByteCount(textBox_ChannelName.Text) <= INPUT_MAX_LENGTH_SIZE)
                 {
                     if (!stringCompare(listChannelName[currentZone], textBox_ChannelName.Text))
                     {
-                        TreeNode tZoneNode = treeView1.Nodes[0].Nodes[2].Nodes[currentZone];
-                        TreeNode tChannelNode = tZoneNode.Nodes[currentChannel];
-                        tChannelNode.Text = textBox_ChannelName.Text;
+                        treeView1.Nodes[0].Nodes[2].Nodes[currentZone].Nodes[currentChannel].Text = textBox_ChannelName.Text;
                         // 更新信道别名表
                         listChannelName[currentZone][currentChannel] = textBox_ChannelName.Text;
                     }

@@ -497,8 +497,7 @@ namespace ClientProgrammingSoftwave
 								currentRxGroupList = tn3.Index;
 								//---comboBox显示---
 								comboBox_RxGroupList.Items.Add(listRxGroupListName[currentRxGroupList]);
-								List<int> ReceiveGroup = new List<int>();
-								listRxGroupListMember.Add(ReceiveGroup);
+								listRxGroupListMember.Add(new List<int>());
 								// 刷新listView
 								listViewRxGroupListInit();
 								return;
@@ -647,7 +646,7 @@ namespace ClientProgrammingSoftwave
 					}
 				}
 			}
-			else if (Encoding.GetEncoding("GBK").GetByteCount(textBox_RxGroupListName.Text) >= 16)
+			else if (Encoding.GetEncoding("GBK").GetByteCount(textBox_RxGroupListName.Text) >= INPUT_MAX_LENGTH_SIZE)
 			{
 				if (e.KeyChar != 8)
 				{
@@ -682,18 +681,14 @@ namespace ClientProgrammingSoftwave
 		{
 			if (focusText != textBox_RxGroupListName.Text)
 			{
-				if (Encoding.GetEncoding("GBK").GetByteCount(textBox_RxGroupListName.Text) > 16)
+				if (Encoding.GetEncoding("GBK").GetByteCount(textBox_RxGroupListName.Text) > INPUT_MAX_LENGTH_SIZE)
 				{
 					textBox_RxGroupListName.Text = listRxGroupListName[currentRxGroupList];
 					MessageBox.Show("输入字数超出范围!", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
 				else if (!stringCompare(listRxGroupListName, textBox_RxGroupListName.Text))
 				{
-					TreeNode tn0 = treeView1.Nodes[0];
-					TreeNode tn1 = tn0.Nodes[3];
-					TreeNode tn2 = tn1.Nodes[1];
-					TreeNode tn3 = tn2.Nodes[currentRxGroupList];
-					tn3.Text = textBox_RxGroupListName.Text;
+					treeView1.Nodes[0].Nodes[3].Nodes[1].Nodes[currentRxGroupList].Text = textBox_RxGroupListName.Text;
 					listRxGroupListName[currentRxGroupList] = textBox_RxGroupListName.Text;
 					comboBox_RxGroupList.Items[currentRxGroupList + 1] = listRxGroupListName[currentRxGroupList];
 				}

@@ -527,17 +527,17 @@ namespace ClientProgrammingSoftwave
             return -1;
         }
         /**************************************************************************************
-         * 函数名：findHighlightIndex(List<DataTable> member, int index, int num1, int num2)
+         * 函数名：findHighlightIndex(List<DataTable> member, int index, int zone, int channel)
          * 功能：找出可加亮的序号
         **************************************************************************************/
-        private int findHighlightIndex(List<DataTable> member, int index, int num1, int num2)
+        private int findHighlightIndex(List<DataTable> member, int index, int zone, int channel)
         {
             int cnt = 0;
             for (int i = 0; i < listZoneName.Count; i++)
             {
                 for (int j = 0; j < listChannelName[i].Count; j++)
                 {
-                    if (i == num1 && j == num2)
+                    if (i == zone && j == channel)
                     {
                         return cnt;
                     }

@@ -94,10 +94,7 @@ namespace ClientProgrammingSoftwave
                         {
                             tabControl1.SelectedIndex = 3;
 
-                            TreeNode tn1 = treeView1.Nodes[0];
-                            TreeNode tn2 = tn1.Nodes[3];
-                            TreeNode tn3 = tn2.Nodes[0];
-                            treeView1.SelectedNode = tn3;
+                            treeView1.SelectedNode = treeView1.Nodes[0].Nodes[3].Nodes[0];
                         }
                         else if (e.Node.Index == 4)
                         {
@@ -306,7 +303,7 @@ namespace ClientProgrammingSoftwave
                             }
                         }
                     }
-                    else if (Encoding.GetEncoding("GBK").GetByteCount(textBoxControl.Text) >= 16)
+                    else if (Encoding.GetEncoding("GBK").GetByteCount(textBoxControl.Text) >= INPUT_MAX_LENGTH_SIZE)
                     {
                         if (e.KeyChar != (char)8)
                         {
@@ -369,7 +366,7 @@ namespace ClientProgrammingSoftwave
                         break;
                     }
 
-                    if (Encoding.GetEncoding("GBK").GetByteCount(textBoxControl.Text) > 16)
+                    if (Encoding.GetEncoding("GBK").GetByteCount(textBoxControl.Text) > INPUT_MAX_LENGTH_SIZE)
                     {
                         textBoxControl.Text = Convert.ToString(dataGridView1.CurrentCell.Value);
 
@@ -548,7 +545,7 @@ namespace ClientProgrammingSoftwave
                         break;
                     }
 
-                    if (Encoding.GetEncoding("GBK").GetByteCount(textBoxControl.Text) > 16)
+                    if (Encoding.GetEncoding("GBK").GetByteCount(textBoxControl.Text) > INPUT_MAX_LENGTH_SIZE)
                     {
                         textBoxControl.Text = Convert.ToString(dtLinkman.Rows[e.RowIndex][e.ColumnIndex]);
                         dataGridView1.CurrentCell.Value = textBoxControl.Text;

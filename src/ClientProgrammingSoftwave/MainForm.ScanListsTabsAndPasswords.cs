@@ -95,11 +95,11 @@ namespace ClientProgrammingSoftwave
                 listView_RxGroupListMember.Items[listView_RxGroupListMemberSelectedIndex].Selected = true;
                 listView_RxGroupListMember.Items[listView_RxGroupListMemberSelectedIndex].EnsureVisible();
 
-                int index = listViewRxGroupListUsableMemberInit(listView_RxGroupListUsableMember, listRxGroupListMember, currentRxGroupList);
+                int count = listViewRxGroupListUsableMemberInit(listView_RxGroupListUsableMember, listRxGroupListMember, currentRxGroupList);
 
-                if (index > 0)
+                if (count > 0)
                 {
-                    if (listView_RxGroupListUsableMemberSelectedIndex == index)
+                    if (listView_RxGroupListUsableMemberSelectedIndex == count)
                     {
                         listView_RxGroupListUsableMemberSelectedIndex--;
                     }
@@ -114,7 +114,7 @@ namespace ClientProgrammingSoftwave
             if (listView_RxGroupListMember.Items.Count <= 0)
                 return;
 
-            int temp = listRxGroupListMember[currentRxGroupList][listView_RxGroupListMemberSelectedIndex];
+            int id = listRxGroupListMember[currentRxGroupList][listView_RxGroupListMemberSelectedIndex];
             listRxGroupListMember[currentRxGroupList].RemoveAt(listView_RxGroupListMemberSelectedIndex);
             listViewRxGroupListMemberInit(listView_RxGroupListMember, listRxGroupListMember, currentRxGroupList);
 
@@ -130,7 +130,7 @@ namespace ClientProgrammingSoftwave
 
             int count = listViewRxGroupListUsableMemberInit(listView_RxGroupListUsableMember, listRxGroupListMember, currentRxGroupList);
 
-            listView_RxGroupListUsableMemberSelectedIndex = findHighlightIndex(listRxGroupListMember, currentRxGroupList, temp);
+            listView_RxGroupListUsableMemberSelectedIndex = findHighlightIndex(listRxGroupListMember, currentRxGroupList, id);
 
             if (listView_RxGroupListUsableMemberSelectedIndex < 0 || listView_RxGroupListUsableMemberSelectedIndex >= count)
             {
@@ -148,14 +148,14 @@ namespace ClientProgrammingSoftwave
                 {
                     if (node2.Text == "扫描信息")
                     {
-                        if (listScanListName.Count >= 8)
+                        if (listScanListName.Count >= SCAN_LIST_SIZE)
                         {
                             return;
                         }
 
                         string scanListName = "";	//生成扫描列表别名，“扫描列表1—8”
 
-                        for (int i = 1; i <= 8; i++)
+                        for (int i = 1; i <= SCAN_LIST_SIZE; i++)
                         {
                             scanListName = "扫描列表" + i.ToString();
 
@@ -307,7 +307,7 @@ namespace ClientProgrammingSoftwave
                     }
                 }
             }
-            else if (Encoding.GetEncoding("GBK").GetByteCount(textBox_ScanListName.Text) >= 16)
+            else if (Encoding.GetEncoding("GBK").GetByteCount(textBox_ScanListName.Text) >= INPUT_MAX_LENGTH_SIZE)
             {
                 if (e.KeyChar != 8)
                 {
@@ -338,7 +338,7 @@ namespace ClientProgrammingSoftwave
         {
             if (focusText != textBox_ScanListName.Text)
             {
-                if (Encoding.GetEncoding("GBK").GetByteCount(textBox_ScanListName.Text) > 16)
+                if (Encoding.GetEncoding("GBK").GetByteCount(textBox_ScanListName.Text) > INPUT_MAX_LENGTH_SIZE)
                 {
                     textBox_ScanListName.Text = listScanListName[currentScanList];
                     MessageBox.Show("输入字数超出范围!", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -347,9 +347,7 @@ namespace ClientProgrammingSoftwave
                 {
                     if (stringCompare(listScanListName, textBox_ScanListName.Text) == false)
                     {
-                        TreeNode scanNode = treeView1.Nodes[0].Nodes[4];
-                        TreeNode scanName = scanNode.Nodes[currentScanList];
-                        scanName.Text = textBox_ScanListName.Text;
+                        treeView1.Nodes[0].Nodes[4].Nodes[currentScanList].Text = textBox_ScanListName.Text;
                         listScanListName[currentScanList] = textBox_ScanListName.Text;
                         comboBox_ScanListSelect.Items[currentScanList + 1] = listScanListName[currentScanList];
                     }
@@ -464,7 +462,7 @@ namespace ClientProgrammingSoftwave
 
         private void button_ScanListMemberAdd_Click(object sender, EventArgs e)
         {
-            if (listScanListMember[currentScanList].Rows.Count >= 16)
+            if (listScanListMember[currentScanList].Rows.Count >= SCAN_LIST_MEMBER_SIZE)
             {
                 return;
             }
@@ -485,11 +483,11 @@ namespace ClientProgrammingSoftwave
                 listView_ScanListMember.Items[listView_ScanListMemberSelectedIndex].Selected = true;
                 listView_ScanListMember.Items[listView_ScanListMemberSelectedIndex].EnsureVisible();
 
-                int index = listViewScanListUsableMemberInit(listView_ScanListUsableMember, listScanListMember, currentScanList);
+                int count = listViewScanListUsableMemberInit(listView_ScanListUsableMember, listScanListMember, currentScanList);
 
-                if (index > 0)
+                if (count > 0)
                 {
-                    if (listView_ScanListUsableMemberSelectedIndex == index)
+                    if (listView_ScanListUsableMemberSelectedIndex == count)
                     {
                         listView_ScanListUsableMemberSelectedIndex--;
                     }

@@ -349,7 +349,7 @@ namespace ClientProgrammingSoftwave
                     for (i = 0; i < ZONE_SIZE_MAX; i++)                                             //信道数量
                     {
                         if (i < Convert.ToInt32(sections[0]))
-                            if (Convert.ToInt32(sections[1 + i]) < 1 && Convert.ToInt32(sections[1 + i]) > 16)
+                            if (Convert.ToInt32(sections[1 + i]) < 1 && Convert.ToInt32(sections[1 + i]) > CHANNEL_SIZE)
                             {
                                 MessageBox.Show("打开文件错误!", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 return;
@@ -370,7 +370,7 @@ namespace ClientProgrammingSoftwave
                         MessageBox.Show("打开文件错误!", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
                     }
-                    if (Convert.ToInt32(sections[68]) < 1 && Convert.ToInt32(sections[68]) > 8)                  //扫描列表数量
+                    if (Convert.ToInt32(sections[68]) < 1 && Convert.ToInt32(sections[68]) > SCAN_LIST_SIZE)                  //扫描列表数量
                     {
                         MessageBox.Show("打开文件错误!", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
@@ -441,8 +441,7 @@ namespace ClientProgrammingSoftwave
                     listRxGroupListMember.Clear();
                     for (i = 0; i < listRxGroupListName.Count; i++)//接收组源联系人ID  //导入的每一条数据，就加装一次
                     {
-                        List<int> zoneMember = new List<int>();
-                        listRxGroupListMember.Add(zoneMember);
+                        listRxGroupListMember.Add(new List<int>());
                         sections = fileLine[fileLineNum++].Split(',');
                         if (sections[0] == "null")//此时的下一个变量比较特殊
                             continue;
@@ -637,8 +636,8 @@ namespace ClientProgrammingSoftwave
                     // 保存到文件
                     using (StreamWriter outputFile = new StreamWriter(fileName))
                     {
-                        foreach (string i in fileLine)
-                            outputFile.WriteLine(i);
+                        foreach (string line in fileLine)
+                            outputFile.WriteLine(line);
                     }
                 }
                 catch (IOException excp)

@@ -41,9 +41,8 @@ namespace ClientProgrammingSoftwave
 
             string[] ip;
             int value;
-            string tempIpStr = MainForm.Public_IP_Address;
 
-            ip = tempIpStr.Split('.');
+            ip = MainForm.Public_IP_Address.Split('.');
 
             if (ip.Length == 4)
             {
@@ -423,9 +422,9 @@ namespace ClientProgrammingSoftwave
 
         private void recieveDataHandle(byte[] buf, int len)
         {
-            ushort crc_long;
-            int crc_int;
-            ushort crc_short;
+            ushort ccitt_crc16;
+            int receivedCcittCrc;
+            ushort receivedCcittCrc16;
             byte[] data;
             InputPasswordForm inputPasswordForm;
 
@@ -438,11 +437,11 @@ namespace ClientProgrammingSoftwave
             if (len < (buf[5] + 8))
                 return;
 
-            crc_long = crc16(buf, buf[5] + 6);
-            crc_int = (buf[buf[5] + 7] << 8) | buf[buf[5] + 6];
-            crc_short = (ushort)crc_int;
+            ccitt_crc16 = crc16(buf, buf[5] + 6);
+            receivedCcittCrc = (buf[buf[5] + 7] << 8) | buf[buf[5] + 6];
+            receivedCcittCrc16 = (ushort)receivedCcittCrc;
 
-            if (crc_long != crc_short)
+            if (ccitt_crc16 != receivedCcittCrc16)
                 return;
 
             data = new byte[len];
@@ -764,8 +763,7 @@ namespace ClientProgrammingSoftwave
             MainForm.dtDeviceInfo.Rows[0]["LastProgramDate"] = byteArrayToString(listByte[i], 32, 10);
 
             i = findUpdateData(0xd0, 0x00, 0x00);
-            string ip_str = byteArrayToString(listByte[i], 7, listByte[i][6]);
-            ip = ip_str.Split('.');
+            ip = byteArrayToString(listByte[i], 7, listByte[i][6]).Split('.');
 
             if (ip.Length != 4)
                 return false;
