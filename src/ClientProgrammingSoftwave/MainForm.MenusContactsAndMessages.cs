@@ -63,6 +63,7 @@ namespace ClientProgrammingSoftwave
         {
             AboutForm aboutForm = new AboutForm();
             aboutForm.ShowDialog();
+            aboutForm.Dispose();
         }
         #endregion
 
@@ -274,6 +275,7 @@ namespace ClientProgrammingSoftwave
             {
                 textBoxControl = new TextBox();
                 textBoxControl = (TextBox)e.Control;
+                e.Control.KeyPress -= new KeyPressEventHandler(dataGridView1_CellKeyPress);    //编辑控件会重复使用，先去掉上次加上的
                 e.Control.KeyPress += new KeyPressEventHandler(dataGridView1_CellKeyPress);
             }
 
@@ -797,6 +799,7 @@ namespace ClientProgrammingSoftwave
             {
                 textBoxControl = new TextBox();
                 textBoxControl = (TextBox)e.Control;
+                e.Control.KeyPress -= new KeyPressEventHandler(dataGridView2_CellKeyPress);    //编辑控件会重复使用，先去掉上次加上的
                 e.Control.KeyPress += new KeyPressEventHandler(dataGridView2_CellKeyPress);
             }
 

@@ -341,7 +341,7 @@ namespace ClientProgrammingSoftwave
                         MessageBox.Show("打开文件错误!", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
                     }
-                    if (Convert.ToInt32(sections[0]) < 1 && Convert.ToInt32(sections[0]) > ZONE_SIZE)//信道域数量
+                    if (Convert.ToInt32(sections[0]) < 1 || Convert.ToInt32(sections[0]) > ZONE_SIZE)//信道域数量
                     {
                         MessageBox.Show("打开文件错误!", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
@@ -349,28 +349,28 @@ namespace ClientProgrammingSoftwave
                     for (i = 0; i < ZONE_SIZE_MAX; i++)                                             //信道数量
                     {
                         if (i < Convert.ToInt32(sections[0]))
-                            if (Convert.ToInt32(sections[1 + i]) < 1 && Convert.ToInt32(sections[1 + i]) > CHANNEL_SIZE)
+                            if (Convert.ToInt32(sections[1 + i]) < 1 || Convert.ToInt32(sections[1 + i]) > CHANNEL_SIZE)
                             {
                                 MessageBox.Show("打开文件错误!", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 return;
                             }
                     }
-                    if (Convert.ToInt32(sections[65]) < 1 && Convert.ToInt32(sections[65]) > LINKMAN_SIZE)       //联系人数量
+                    if (Convert.ToInt32(sections[65]) < 1 || Convert.ToInt32(sections[65]) > LINKMAN_SIZE)       //联系人数量
                     {
                         MessageBox.Show("打开文件错误!", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
                     }
-                    if (Convert.ToInt32(sections[66]) < 1 && Convert.ToInt32(sections[66]) > RX_GROUP_LIST_SIZE) //接收组列表数量
+                    if (Convert.ToInt32(sections[66]) < 1 || Convert.ToInt32(sections[66]) > RX_GROUP_LIST_SIZE) //接收组列表数量
                     {
                         MessageBox.Show("打开文件错误!", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
                     }
-                    if (Convert.ToInt32(sections[67]) < 1 && Convert.ToInt32(sections[67]) > SMS_SIZE)            //短消息数量
+                    if (Convert.ToInt32(sections[67]) < 1 || Convert.ToInt32(sections[67]) > SMS_SIZE)            //短消息数量
                     {
                         MessageBox.Show("打开文件错误!", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
                     }
-                    if (Convert.ToInt32(sections[68]) < 1 && Convert.ToInt32(sections[68]) > SCAN_LIST_SIZE)                  //扫描列表数量
+                    if (Convert.ToInt32(sections[68]) < 1 || Convert.ToInt32(sections[68]) > SCAN_LIST_SIZE)                  //扫描列表数量
                     {
                         MessageBox.Show("打开文件错误!", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;

@@ -128,7 +128,8 @@ namespace ClientProgrammingSoftwave.Tests
                 int contact = Array.FindIndex(lines, l => l.StartsWith("联系人1,"));
                 foreach (string[] file in new[] { With(0, "DORRONOR-511,3,,False"), With(0, "DORRONOR-666D,5,,False"),
                     With(0, "DORRONOR-666D,0,,False").Take(lines.Length - 1).ToArray(),    // truncated: the last line is missing
-                    With(contact, "联系人1,x,1") })                                      // a call type that is no number
+                    With(contact, "联系人1,x,1"),                                        // a call type that is no number
+                    With(1, "0" + lines[1].Substring(lines[1].IndexOf(','))) })          // no zone
                 {
                     File.WriteAllLines(path, file);
                     string message = null;
@@ -180,15 +181,17 @@ namespace ClientProgrammingSoftwave.Tests
         {
             w.New();
             string[] texts = null;
+            Form dialog = null;
             w.Modal(() => w.Get<ToolStripItem>("AboutToolStripMenuItem").PerformClick(), () =>
             {
-                var dialog = w.WaitForm(f => f is AboutForm);
+                dialog = w.WaitForm(f => f is AboutForm);
                 texts = w.Ui(() => MainWindow.Descendants(dialog).OfType<Label>().Select(l => l.Text).ToArray());
                 w.Press(dialog, "确定");
             });
             Assert.Contains("DORRONOR-666D 写频软件", texts);
             Assert.Contains("版本：" + typeof(MainForm).Assembly.GetName().Version, texts);
             Assert.Empty(w.Ui(() => Application.OpenForms.OfType<AboutForm>().Where(f => f.Visible).ToArray()));
+            Assert.True(dialog.IsDisposed);
         }
 
         // answers the Mono open/save file dialog as a person would: starts from the home folder ("Personal": Mono

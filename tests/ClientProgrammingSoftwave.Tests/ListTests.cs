@@ -90,6 +90,16 @@ namespace ClientProgrammingSoftwave.Tests
             return w.Typed(box, key);
         });
 
+        // the key-press handlers hung on a grid's editing control, after the grid shows it once more: .NET uses one
+        // editing control for every edit of a grid (Mono makes a new one each time)
+        int KeyPressHandlersAfterNextEdit(string grid, Control c) => w.Ui(() =>
+        {
+            w.Handler(grid + "_EditingControlShowing", new DataGridViewEditingControlShowingEventArgs(c, Grid(grid).DefaultCellStyle));
+            return ((System.ComponentModel.EventHandlerList)typeof(System.ComponentModel.Component)
+                .GetProperty("Events", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(c))[typeof(Control)
+                .GetField("KeyPressEvent", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)]?.GetInvocationList().Length ?? 0;
+        });
+
         // ---------------------------------------------------------------- the editing itself
 
         [Fact]
@@ -496,6 +506,7 @@ namespace ClientProgrammingSoftwave.Tests
             Assert.True(Types(name, new string('汉', 8), '\b'));
             Assert.Null(Run(() => { g.CancelEdit(); g.EndEdit(); }));
             var id = edit(2);
+            Assert.Equal(1, KeyPressHandlersAfterNextEdit(Contacts, id));   // one check per key, however often cells are edited
             Assert.True(Types(id, "1234567", '8'));
             Assert.False(Types(id, "12345678", '9'));                       // 8 digits
             Assert.False(Types(id, "1", 'x'));
@@ -505,6 +516,7 @@ namespace ClientProgrammingSoftwave.Tests
             w.Tab(5);
             var g2 = Grid(Messages);
             var sms = w.Ui(() => { g2.Focus(); g2.CurrentCell = g2[0, 0]; g2.BeginEdit(true); return g2.EditingControl; });
+            Assert.Equal(1, KeyPressHandlersAfterNextEdit(Messages, sms));
             Assert.True(Types(sms, new string('汉', 18) + "a", '汉'));          // 39 GBK bytes
             Assert.False(Types(sms, new string('汉', 19), '汉'));
             Assert.True(Types(sms, new string('汉', 19), 'a'));
