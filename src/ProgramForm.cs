@@ -74,12 +74,22 @@ namespace ClientProgrammingSoftwave
                 #region 每隔30ms检测接收是否有数据
                 if (rxDataDelayTimeCnt > 0)
                 {
-                    rxDataDelayTimeCnt--;
-                    if (rxDataDelayTimeCnt == 0)
+                    byte[] rxData = null;   //一包数据的副本，处理时串口线程可继续接收
+                    int rxLen = 0;
+                    lock (RxDataBuff)
+                    {
+                        rxDataDelayTimeCnt--;
+                        if (rxDataDelayTimeCnt == 0)
+                        {
+                            rxData = (byte[])RxDataBuff.Clone();
+                            rxLen = rxDataCnt;
+                        }
+                    }
+                    if (rxData != null)
                     {
                         this.Invoke((MethodInvoker)(() =>
                         {
-                            recieveDataHandle(RxDataBuff, rxDataCnt);
+                            recieveDataHandle(rxData, rxLen);
                         }));
                     }
                 }
@@ -183,26 +193,29 @@ namespace ClientProgrammingSoftwave
             }
             else
             {
-                //距离上次数据接收到30ms内的数据为同一包数据
-                if (rxDataDelayTimeCnt == 0)
+                lock (RxDataBuff)   //缓冲区和计数与定时器(界面线程)共用
                 {
-                    rxDataCnt = 0;
-                }
+                    //距离上次数据接收到30ms内的数据为同一包数据
+                    if (rxDataDelayTimeCnt == 0)
+                    {
+                        rxDataCnt = 0;
+                    }
 
-                byte[] buf = new byte[serialCnt];
-                serialPort1.Read(buf, 0, serialCnt);
+                    byte[] buf = new byte[serialCnt];
+                    serialPort1.Read(buf, 0, serialCnt);
 
-                if ((rxDataCnt + serialCnt) > RX_DATA_BUFF_SIZE)
-                {
-                    return;
-                }
+                    if ((rxDataCnt + serialCnt) > RX_DATA_BUFF_SIZE)
+                    {
+                        return;
+                    }
 
-                for (int i = 0; i < serialCnt; i++)
-                {
-                    //串口数据存到缓冲区
-                    RxDataBuff[rxDataCnt++] = buf[i];
+                    for (int i = 0; i < serialCnt; i++)
+                    {
+                        //串口数据存到缓冲区
+                        RxDataBuff[rxDataCnt++] = buf[i];
+                    }
+                    rxDataDelayTimeCnt = RX_DATA_DELAY_TIME_CNT_SIZE;
                 }
-                rxDataDelayTimeCnt = RX_DATA_DELAY_TIME_CNT_SIZE;
             }
         }
         
@@ -224,6 +237,10 @@ namespace ClientProgrammingSoftwave
             int receivedCcittCrc = (buf[buf[5] + 7] << 8) | (buf[buf[5] + 6]);
             ushort receivedCcittCrc16 = (ushort)receivedCcittCrc;
             if (ccitt_crc16 != receivedCcittCrc16)
+            {
+                return;
+            }
+            if ((buf[2] != cmdBlock) || (buf[3] != cmdPage) || (buf[4] != cmdPart))//不是当前指令的应答(超时重发后迟到的重复应答)
             {
                 return;
             }
@@ -641,6 +658,7 @@ namespace ClientProgrammingSoftwave
                 case 0xA0:
                     programFlag = false;
                     SerialPortCloseHandle();
+                    object[] deviceInfo = MainForm.dtDeviceInfo.Rows[0].ItemArray;    //读出数据有误时恢复设备信息
                     if(updateDataInit())
                     {
                          listByte.Clear();
@@ -651,7 +669,10 @@ namespace ClientProgrammingSoftwave
                     else
                     {
                         listByte.Clear();
-                        DialogResult = DialogResult.OK;
+                        MainForm.dtDeviceInfo.Rows[0].ItemArray = deviceInfo;
+                        MainForm.deviceInfoChange(System.Convert.ToString(MainForm.dtDeviceInfo.Rows[0]["DeviceType"]), System.Convert.ToByte(MainForm.dtDeviceInfo.Rows[0]["FreqRangeIndex"]));
+                        MessageBox.Show("读频失败!", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        DialogResult = DialogResult.Cancel;
                         Close();
                     }
                     return;

@@ -357,10 +357,20 @@ namespace ClientProgrammingSoftwave
             {
                 if (rxDataDelayTimeCnt > 0)
                 {
-                    rxDataDelayTimeCnt--;
-                    if (rxDataDelayTimeCnt == 0)
+                    byte[] rxData = null;       //一包数据的副本，处理时串口线程可继续接收
+                    int rxLen = 0;
+                    lock (RxDataBuff)
                     {
-                        this.Invoke((Action)(() => { recieveDataHandle(RxDataBuff, rxDataCnt); }));
+                        rxDataDelayTimeCnt--;
+                        if (rxDataDelayTimeCnt == 0)
+                        {
+                            rxData = (byte[])RxDataBuff.Clone();
+                            rxLen = rxDataCnt;
+                        }
+                    }
+                    if (rxData != null)
+                    {
+                        this.Invoke((Action)(() => { recieveDataHandle(rxData, rxLen); }));
                     }
                 }
                 if (txDataDelayTimeCnt > 0)
@@ -405,19 +415,22 @@ namespace ClientProgrammingSoftwave
             int num = serialPort1.BytesToRead;
             if (num <= 0)
                 return;
-            if (rxDataDelayTimeCnt == 0)
-                rxDataCnt = 0;
-            byte[] recieved_data = new byte[num];
-            serialPort1.Read(recieved_data, 0, num);
-
-            if ((rxDataCnt + num) > RX_DATA_BUFF_SIZE)
-                return;
-
-            for (int i = 0; i < num; i++)
+            lock (RxDataBuff)           //缓冲区和计数与定时器(界面线程)共用
             {
-                RxDataBuff[rxDataCnt++] = recieved_data[i];
+                if (rxDataDelayTimeCnt == 0)
+                    rxDataCnt = 0;
+                byte[] recieved_data = new byte[num];
+                serialPort1.Read(recieved_data, 0, num);
+
+                if ((rxDataCnt + num) > RX_DATA_BUFF_SIZE)
+                    return;
+
+                for (int i = 0; i < num; i++)
+                {
+                    RxDataBuff[rxDataCnt++] = recieved_data[i];
+                }
+                rxDataDelayTimeCnt = RX_DATA_DELAY_TIME_CNT_SIZE;
             }
-            rxDataDelayTimeCnt = RX_DATA_DELAY_TIME_CNT_SIZE;
         }
 
         private void recieveDataHandle(byte[] buf, int len)
@@ -442,6 +455,9 @@ namespace ClientProgrammingSoftwave
             receivedCcittCrc16 = (ushort)receivedCcittCrc;
 
             if (ccitt_crc16 != receivedCcittCrc16)
+                return;
+
+            if (buf[2] != cmdBlock || buf[3] != cmdPage || buf[4] != cmdPart)     //不是当前指令的应答(超时重发后迟到的重复应答)
                 return;
 
             data = new byte[len];
@@ -629,6 +645,7 @@ namespace ClientProgrammingSoftwave
                 case 0xa0:                                  //读出完成
                     programFlag = false;
                     SerialPortCloseHandle();
+                    object[] deviceInfo = MainForm.dtDeviceInfo.Rows[0].ItemArray;    //读出数据有误时恢复设备信息
                     if (updateDataInit())
                     {
                         listByte.Clear();
@@ -637,6 +654,8 @@ namespace ClientProgrammingSoftwave
                     else
                     {
                         listByte.Clear();
+                        MainForm.dtDeviceInfo.Rows[0].ItemArray = deviceInfo;
+                        MessageBox.Show("读出失败!", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                     return;
                 case 0xd0:                                  //参数已读出

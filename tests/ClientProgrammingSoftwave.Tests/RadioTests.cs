@@ -29,6 +29,13 @@ namespace ClientProgrammingSoftwave.Tests
         {
             using (new Radio("--range 3"))
             {
+                // a radio never written has no zone: the read is refused and the window keeps its configuration and range
+                w.New(0);
+                var kept = w.Ui(Dump);
+                Assert.Equal(new[] { "读频失败!" }, Program("ReadToolStripMenuItem"));
+                Assert.Equal(kept, w.Ui(Dump));
+                Assert.Equal(136, MainForm.FREQ_MIN);
+
                 w.New();
                 w.Ui(Configure);
                 Assert.Equal(new[] { "写频成功!" }, Program("WriteToolStripMenuItem"));
@@ -67,7 +74,16 @@ namespace ClientProgrammingSoftwave.Tests
                 Password("654321", false, "");
                 Assert.Equal(new[] { "写频成功!" }, Program("WriteToolStripMenuItem"));
                 Password("123456", false, "");
-                Assert.Equal(new[] { "密码错误！" }, Program("WriteToolStripMenuItem"));
+                // the radio's first answer comes once more (late, to a repeated request) while the password is checked:
+                // it is not taken for the password's answer
+                bool repeated = false;
+                Assert.Equal(new[] { "密码错误！" }, Program("WriteToolStripMenuItem", null, d => w.Ui(() =>
+                {
+                    if (repeated || (byte)Field(d, "cmdBlock") != 1 || (byte)Field(d, "cmdPage") != 1) return;
+                    byte[] first = ((List<byte[]>)Field(d, "listByte")).Last();
+                    d.GetType().GetMethod("recieveDataHandle", Any).Invoke(d, new object[] { first, first.Length });
+                    repeated = true;
+                })));
             }
         }
 
@@ -100,6 +116,7 @@ namespace ClientProgrammingSoftwave.Tests
                         Action<string[]> fill = v => w.Ui(() => { for (int i = 0; i < boxes.Length; i++) box(boxes[i]).Text = v[i]; });
                         Action<string> press = b => MainWindow.Descendants(d).OfType<Button>().First(x => x.Text == b).PerformClick();
 
+                        Assert.Equal("读出失败!", w.Expect(() => press("读出")));    // nothing written yet
                         fill(values);
                         Assert.Equal("写入成功!", w.Expect(() => press("写入")));
                         fill(new string[6]);
@@ -197,13 +214,13 @@ namespace ClientProgrammingSoftwave.Tests
 
         // Program → Write/Read: presses 写频/读频 in the dialog and answers its message boxes with OK; on
         // "密码错误！" gives InputPasswordForm the password (none: 取消). Returns the messages in turn.
-        List<string> Program(string menu, string password = null)
+        List<string> Program(string menu, string password = null, Action<Form> beforeBytes = null)
         {
             var texts = new List<string>();
             w.Modal(() => w.Get<ToolStripMenuItem>(menu).PerformClick(), () =>
             {
                 var d = w.WaitForm(f => f is ProgramForm);
-                RaiseDataReceived(d);
+                RaiseDataReceived(d, beforeBytes);
                 w.Ui(() => MainWindow.Descendants(d).OfType<Button>().First(b => b.Text == d.Text).PerformClick());
                 string text;
                 while ((text = w.Answer("OK", 60000)) != null)
@@ -222,7 +239,8 @@ namespace ClientProgrammingSoftwave.Tests
 
         // Mono never raises SerialPort.DataReceived; .NET raises it from a worker thread while bytes wait.
         // This plays that part of the runtime for the dialog's own port and handler, until the dialog is gone.
-        static void RaiseDataReceived(Form dialog)
+        // beforeBytes runs each time before bytes are handed on
+        static void RaiseDataReceived(Form dialog, Action<Form> beforeBytes = null)
         {
             var port = (SerialPort)dialog.GetType().GetField("serialPort1", Any).GetValue(dialog);
             var handler = dialog.GetType().GetMethod("serialPort1_DataReceived", Any);
@@ -230,12 +248,14 @@ namespace ClientProgrammingSoftwave.Tests
             {
                 while (!dialog.IsDisposed)
                 {
-                    try { if (port.IsOpen && port.BytesToRead > 0) handler.Invoke(dialog, new object[] { port, null }); }
+                    try { if (port.IsOpen && port.BytesToRead > 0) { beforeBytes?.Invoke(dialog); handler.Invoke(dialog, new object[] { port, null }); } }
                     catch (Exception) when (!port.IsOpen) { }   // closed in between
                     Thread.Sleep(1);
                 }
             }) { IsBackground = true }.Start();
         }
+
+        static object Field(Form dialog, string name) => dialog.GetType().GetField(name, Any).GetValue(dialog);
 
         // the radio stand-in (stubs/radio/radio.sh) on Link, for as long as the test runs; the program's port set to it
         sealed class Radio : IDisposable
